@@ -56,6 +56,8 @@ namespace BookerPlus
 
         private void ActualizarGrilla(System.Collections.Generic.List<cSucursal> _lista)
         {
+            // Mono falla al reenlazar si la fila actual ya no está en la lista.
+            this.bs_sucursales.DataSource = null;
             this.bs_sucursales.ResetBindings(true);
             this.bs_sucursales.DataSource = _lista;
             this.dgrid_sucursales.DataSource = bs_sucursales;
@@ -100,6 +102,7 @@ namespace BookerPlus
         private void btn_modificar_Click(object sender, EventArgs e)
         {
             this._oBanco = (cBanco)this.dgrid_objetos.CurrentRow.DataBoundItem;            
+            this._sucursales = this._oBanco.Sucursales();
             this.txt_nombre.Focus();
             dgrid_sucursales.ClearSelection();
         }
@@ -415,6 +418,8 @@ namespace BookerPlus
             this.dgrid_sucursales.Name = "dgrid_sucursales";
             this.dgrid_sucursales.ReadOnly = true;
             this.dgrid_sucursales.RowHeadersVisible = false;
+            // Filas con alto para la letra de 12 (Mono no dibuja el texto que no entra).
+            this.dgrid_sucursales.RowTemplate.Height = 30;
             this.dgrid_sucursales.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgrid_sucursales.Size = new System.Drawing.Size(256, 214);
             this.dgrid_sucursales.TabIndex = 130;

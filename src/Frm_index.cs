@@ -228,6 +228,9 @@ namespace BookerPlus
 
         private void btn_mostrar_Click(object sender, EventArgs e)
         {
+            // Las mismas opciones que Mostrar del menú de la grilla, sobre el botón.
+            tsm_mostrar_MouseEnter(tsm_mostrar, e);
+            tsm_mostrar.DropDown.Show(btn_mostrar, new Point(0, 0), ToolStripDropDownDirection.AboveRight);
         }
 
         private void btn_actualizar_Click(object sender, EventArgs e)
@@ -290,7 +293,7 @@ namespace BookerPlus
                     {
                         cmsCambiarLugar.Visible = true;
                         cmsCambiarEstado.Visible = true;
-                        cmsNuevaVenta.Visible = true;
+                        cmsNuevaVenta.Visible = cConfiguracion.UsuarioLogueado.Permiso.Ventas();
                     }
                 }
                 else
@@ -516,7 +519,12 @@ namespace BookerPlus
             try
             {
                 Bitmap captura = new Bitmap(p_reservas.Width, p_reservas.Height, PixelFormat.Format32bppArgb);
-                p_reservas.DrawToBitmap(captura, new Rectangle(0, 0, p_reservas.Width, p_reservas.Height));
+                // Mono no dibuja los controles hijos con DrawToBitmap: se copia de la pantalla la parte
+                // visible de la grilla, ya cerrado el menú.
+                cms_opcionesGrilla.Close();
+                Application.DoEvents();
+                Rectangle visible = Rectangle.Intersect(p_reservas.RectangleToScreen(p_reservas.ClientRectangle), Screen.FromControl(p_reservas).Bounds);
+                using (Graphics g = Graphics.FromImage(captura)) g.CopyFromScreen(visible.Location, p_reservas.PointToClient(visible.Location), visible.Size);
                 Stream archivo;
                 SaveFileDialog _destino = new SaveFileDialog();
                 _destino.Filter = "JPeg Image|*.jpg|Bitmap Image|*.bmp";
@@ -525,11 +533,11 @@ namespace BookerPlus
                 {
                     if ((archivo = _destino.OpenFile()) != null)
                     {
-                        captura.Save(archivo, ImageFormat.Bmp);
-                        captura.Dispose();
+                        captura.Save(archivo, _destino.FilterIndex == 1 ? ImageFormat.Jpeg : ImageFormat.Bmp);
                         archivo.Close();
                     }
                 }
+                captura.Dispose();
             }
             catch (Exception ex)
             {
@@ -954,7 +962,9 @@ namespace BookerPlus
                             p_reservas.Enabled = true;
 
                             frm_notas frmN = new frm_notas(false);
+                            frmN.Tag = false;
                             frmN.Show();
+                            ctrlFormsNotas.Activa().AgregarForm(frmN);
                         }
                     }
                 }
@@ -1207,6 +1217,7 @@ namespace BookerPlus
             // The date chooser starts on tomorrow.
             frm_eleccionFechas frmFecha = new frm_eleccionFechas("Seleccione la fecha", DateTime.Today.AddDays(1));
             frmFecha.ShowDialog();
+            if (!frmFecha.Eligio) return;
             In_OutFrm frm = new In_OutFrm(frmFecha.Fecha);
             frm.Show();
         }
@@ -1216,6 +1227,7 @@ namespace BookerPlus
         {
             frm_eleccionFechas frmFecha = new frm_eleccionFechas("Seleccione la fecha", DateTime.Today.AddDays(1));
             frmFecha.ShowDialog();
+            if (!frmFecha.Eligio) return;
             AvisosDeRetiroFrm frm = new AvisosDeRetiroFrm(frmFecha.Fecha, (cTipoLugar)((ToolStripMenuItem)sender).Tag);
             frm.Show();
         }
@@ -1225,6 +1237,7 @@ namespace BookerPlus
         {
             frm_eleccionFechas frmFecha = new frm_eleccionFechas("Seleccione la fecha", DateTime.Today.AddDays(1));
             frmFecha.ShowDialog();
+            if (!frmFecha.Eligio) return;
             LavaderoFrm frm = new LavaderoFrm(frmFecha.Fecha, (cTipoLugar)((ToolStripMenuItem)sender).Tag);
             frm.Show();
             frm.Show();
@@ -1235,8 +1248,9 @@ namespace BookerPlus
         {
             frm_eleccionFechas frmFecha = new frm_eleccionFechas("Elija la fecha");
             frmFecha.ShowDialog();
-            // The first unit type that is not external is the one used.
-            cTipoLugar t = (new ctrlTiposLugares()).ListaSoloUnidades().FindAll(x => !x.UnidadExterna)[0];
+            if (!frmFecha.Eligio) return;
+            // The first unit type that is not external is the one used (null, when there is none, is every type).
+            cTipoLugar t = (new ctrlTiposLugares()).ListaSoloUnidades().Find(x => !x.UnidadExterna);
             CambiosUnidadesFrm frm = new CambiosUnidadesFrm(frmFecha.Fecha.Date, t);
             frm.Show();
         }
@@ -1836,6 +1850,8 @@ namespace BookerPlus
                     if (aceptar)
                     {
                         MetodoDeActualizacion.Actualizar(_ctrlReservas.ModificarEstado(((cEstadia)_ocupacion.Ocupacion).Reserva(), _estado));
+                        // La cancelación se avisa al motor de reservas web.
+                        if (_estado.Cancelada) new SincronizacionDelMotor().CambiarDesdeHasta(((cEstadia)_ocupacion.Ocupacion).Reserva().Nro);
 
                         //Repintado de la grilla
                         if (((cEstadia)_ocupacion.Ocupacion).Reserva().Estadias().Count > 1)
@@ -1922,6 +1938,8 @@ namespace BookerPlus
                 // The database change runs first, and its result feeds the refresh. The grid is
                 // moved only if that call did not throw.
                 MetodoDeActualizacion.Actualizar(_ctrlOcupacion.CambiarUbicacion(panelOcupacion.Ocupacion, (cLugar)item1.Tag));
+                // El cambio de lugar de una reserva se avisa al motor de reservas web.
+                if (panelOcupacion.Ocupacion is cEstadia) new SincronizacionDelMotor().CambiarLugar(((cEstadia)panelOcupacion.Ocupacion).Reserva().Nro, ((cLugar)item1.Tag).ID());
                 _PanelOcupaciones.CambiarLugar(panelOcupacion.Ocupacion, lugarAnterior);
             }
             catch (Exception ex)

@@ -14,7 +14,8 @@ public class JotaSon
     public static void Traer()
     {
         var httpClient = new HttpClient();
-        string url = String.Format("?controller=sincronizacion&action=CambioDesdeHasta&idSistema={0}&Desde={1}&Hasta={2}");
+        // La dirección del motor de la configuración; {0}..{2} quedan para completar.
+        string url = CLASES.cConfiguracion.SitioMotor + "?controller=sincronizacion&action=CambioDesdeHasta&idSistema={0}&Desde={1}&Hasta={2}";
 
     }
 
@@ -27,11 +28,11 @@ public class JotaSon
         {
             if (reader.Value != null)
             {
-                Leido = Leido + "Token: {0}, Value: {1} / " + reader.TokenType + "," + reader.Value;
+                Leido = Leido + String.Format("Token: {0}, Value: {1} / ", reader.TokenType, reader.Value);
             }
             else
             {
-                Leido = Leido + "Token: {0}" + reader.TokenType;
+                Leido = Leido + String.Format("Token: {0} / ", reader.TokenType);
             }
         }
         return Leido;

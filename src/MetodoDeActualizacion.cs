@@ -1,4 +1,6 @@
 using System;
+using CLASES;
+using CONTROLES;
 
 namespace BookerPlus
 {
@@ -8,7 +10,16 @@ namespace BookerPlus
         // cambio: resultado de la operacion del controlador, o null para el refresco simple.
         public static void Actualizar(object cambio)
         {
-            throw new NotImplementedException();
+            ctrlPanelContenedorOcupaciones grilla = ctrlPanelContenedorOcupaciones.Activa();
+            // Sin grilla (antes del inicio) no hay nada que mostrar.
+            if (grilla != null)
+            {
+                if (cambio == null) grilla.Recargar();
+                else grilla.Aplicar(cambio);
+            }
+            cConfiguracion.UltimoRegistro = DateTime.Now;
+            // El refresco simple también trae las reservas nuevas del motor de reservas web.
+            if (cambio == null) new SincronizacionDelMotor().GetReservas();
         }
     }
 }

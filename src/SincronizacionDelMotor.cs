@@ -8,7 +8,8 @@ namespace BookerPlus
     public class SincronizacionDelMotor
     {
 
-        private static string _sitio = "http://motor.example/MotorDeReservar/index.php";
+        // La dirección del motor es un dato de la configuración (configuraciones.motor_sitio).
+        private static string _sitio { get { return CLASES.cConfiguracion.SitioMotor; } }
 
 
         public static string Formatear(DateTimeOffset obj)
@@ -29,12 +30,16 @@ namespace BookerPlus
         public async void Enviar(string url)
         {
             var http = new HttpClient();
+            // Sin motor (apagado o sin red) el aviso queda en la consola, como el resultado.
+            try
+            {
+                var response = await http.GetStringAsync(url);
+                if (response == "OK")
+                    Console.Write("Esta todo OK");
 
-            var response = await http.GetStringAsync(url);
-            if (response == "OK")
-                Console.Write("Esta todo OK");
-
-            else Console.Write("No se a logrado la sincronizacion");
+                else Console.Write("No se a logrado la sincronizacion");
+            }
+            catch (Exception ex) { Console.Write("No se a logrado la sincronizacion: " + ex.Message); }
         }
 
 
@@ -44,7 +49,7 @@ namespace BookerPlus
             string desde = Formatear(obj.Desde);
             string hasta = Formatear(obj.Hasta);
 
-            string url = String.Format(_sitio + "?controller=sincronizacion&action=ReservaNueva&idUnidad={0}&Desde={1}&Hasta={2}&id={3}", obj.Unidad, desde, hasta, obj.ID.ToString());
+            string url = String.Format(_sitio + "?controller=sincronizacion&action=ReservaNueva&idUnidad={0}&Desde={1}&Hasta={2}&id={3}", obj.Id_unidad, desde, hasta, obj.ID.ToString());
             Enviar(url);
         }
 
@@ -77,49 +82,57 @@ namespace BookerPlus
 
         public async void GetReservas()
         {
-            var http = new HttpClient();
-
-            string url = String.Format(_sitio + "?controller=sincronizacion&action=reservas&sincronizadas=0");
-
-            var response = await http.GetAsync(url);
-            var result = await response.Content.ReadAsStringAsync();
-
-            List<ReservaSincro> lista = JsonConvert.DeserializeObject<List<ReservaSincro>>(result);
-            CONTROLADORA.ctrlReservas reservas = new CONTROLADORA.ctrlReservas();
-            CLASES.cReserva reserva = null;
-            CONTROLADORA.ctrlEstados estado = new CONTROLADORA.ctrlEstados();
-            CONTROLADORA.ctrlClientes clientes = new CONTROLADORA.ctrlClientes();
-            CONTROLADORA.ctrlLocalidades localidades = new CONTROLADORA.ctrlLocalidades();
-            CONTROLADORA.ctrlNotas notas = new CONTROLADORA.ctrlNotas();
-            CONTROLADORA.ctrlUnidadesExternas lugares = new CONTROLADORA.ctrlUnidadesExternas();
-            CONTROLADORA.ctrlPaquetes paquetes = new CONTROLADORA.ctrlPaquetes();
-            foreach (ReservaSincro aux in lista)
+            // Sin usuario no hay quien firme la reserva y la nota.
+            if (CLASES.cConfiguracion.UsuarioLogueado == null) return;
+            try
             {
-                CLASES.cCliente cli = clientes.Buscar(Convert.ToInt32(aux.DNI));
-                if (cli == null)
+                var http = new HttpClient();
+
+                string url = String.Format(_sitio + "?controller=sincronizacion&action=reservas&sincronizadas=0");
+
+                var response = await http.GetAsync(url);
+                var result = await response.Content.ReadAsStringAsync();
+
+                List<ReservaSincro> lista = JsonConvert.DeserializeObject<List<ReservaSincro>>(result);
+                CONTROLADORA.ctrlReservas reservas = new CONTROLADORA.ctrlReservas();
+                CLASES.cReserva reserva = null;
+                CONTROLADORA.ctrlEstados estado = new CONTROLADORA.ctrlEstados();
+                CONTROLADORA.ctrlClientes clientes = new CONTROLADORA.ctrlClientes();
+                CONTROLADORA.ctrlLocalidades localidades = new CONTROLADORA.ctrlLocalidades();
+                CONTROLADORA.ctrlNotas notas = new CONTROLADORA.ctrlNotas();
+                CONTROLADORA.ctrlUnidadesExternas lugares = new CONTROLADORA.ctrlUnidadesExternas();
+                CONTROLADORA.ctrlPaquetes paquetes = new CONTROLADORA.ctrlPaquetes();
+                foreach (ReservaSincro aux in lista)
                 {
-                    cli = new CLASES.cCliente(Convert.ToInt32(aux.DNI), aux.Nombre, "", aux.Celular, aux.Domicilio, aux.Mail, localidades.DevolverLista()[0], "", DateTime.Today);
-                    clientes.Guardar(null, cli);
-                }
+                    CLASES.cCliente cli = clientes.Buscar(Convert.ToInt32(aux.DNI));
+                    if (cli == null)
+                    {
+                        // Nombre y apellido; la localidad por su nombre, o la primera si no está.
+                        CLASES.cLocalidad loc = localidades.DevolverLista().Find(l => l.Nombre == aux.Localidad) ?? localidades.DevolverLista()[0];
+                        cli = new CLASES.cCliente(Convert.ToInt32(aux.DNI), (aux.Nombre + " " + aux.Apellido).Trim(), "", aux.Celular, aux.Domicilio, aux.Mail, loc, "", DateTime.Today);
+                        clientes.Guardar(null, cli);
+                    }
 
-                CLASES.cUnidadExterna unidad = lugares.Buscar(aux.Id_unidad);
+                    CLASES.cUnidadExterna unidad = lugares.Buscar(aux.Id_unidad);
 
-                reserva = new CLASES.cReserva(aux.Desde.Date, aux.Hasta.Date, estado.DevolverLista()[0], aux.Precio, aux.Observaciones, "", cli, CLASES.cConfiguracion.UsuarioLogueado,aux.Fecha_Creada.DateTime,aux.Fecha_Creada.LocalDateTime,false,false);
-                reserva.Estadias(new CLASES.cEstadiaCompleja(unidad, reserva.Desde, reserva.Hasta, "", aux.Precio, aux.Personas, unidad.TipoOriginal, paquetes.DevolverLista()[0],false));
+                    reserva = new CLASES.cReserva(aux.Desde.Date, aux.Hasta.Date, estado.DevolverLista()[0], aux.Precio, aux.Observaciones, "", cli, CLASES.cConfiguracion.UsuarioLogueado,aux.Fecha_Creada.DateTime,aux.Fecha_Creada.LocalDateTime,false,false);
+                    reserva.Estadias(new CLASES.cEstadiaCompleja(unidad, reserva.Desde, reserva.Hasta, "", aux.Precio, aux.Personas, unidad.TipoOriginal, paquetes.DevolverLista()[0],false));
                 
-                MetodoDeActualizacion.Actualizar(reservas.Agregar(reserva));
-                MetodoDeActualizacion.Actualizar(notas.Agregar(new CLASES.cNota(CLASES.cConfiguracion.UsuarioLogueado, CLASES.cConfiguracion.UsuarioLogueado, DateTime.Now, DateTime.Now, "Reserva nueva: " + aux.Unidad + " Nro: " + reserva.Nro + " Cliente: " + aux.Nombre, "", false, false)));
-                url = String.Format(_sitio + "?controller=sincronizacion&action=ReservaSincronizada&id={0}&idSistema={1}", aux.ID, reserva.Nro);
-                response = await http.GetAsync(url);
-                result = await response.Content.ReadAsStringAsync();
-                if (result != "OK")
+                    MetodoDeActualizacion.Actualizar(reservas.Agregar(reserva));
+                    MetodoDeActualizacion.Actualizar(notas.Agregar(new CLASES.cNota(CLASES.cConfiguracion.UsuarioLogueado, CLASES.cConfiguracion.UsuarioLogueado, DateTime.Now, DateTime.Now, "Reserva nueva: " + aux.Unidad + " Nro: " + reserva.Nro + " Cliente: " + aux.Nombre, "", false, false)));
+                    url = String.Format(_sitio + "?controller=sincronizacion&action=ReservaSincronizada&id={0}&idSistema={1}", aux.ID, reserva.Nro);
                     response = await http.GetAsync(url);
+                    result = await response.Content.ReadAsStringAsync();
+                    if (result != "OK")
+                        response = await http.GetAsync(url);
+                }
+                if (reserva != null)
+                {
+                    CONTROLES.ctrlPanelContenedorOcupaciones PANEL = CONTROLES.ctrlPanelContenedorOcupaciones.Activa();
+                    PANEL.CambiarOcupaciones();
+                }
             }
-            if (reserva != null)
-            {
-                CONTROLES.ctrlPanelContenedorOcupaciones PANEL = CONTROLES.ctrlPanelContenedorOcupaciones.Activa();
-                PANEL.CambiarOcupaciones();
-            }
+            catch (Exception ex) { Console.Write("No se a logrado la sincronizacion: " + ex.Message); }
         }
 
     }

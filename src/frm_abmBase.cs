@@ -44,6 +44,7 @@ namespace BookerPlus
             this.btn_modificar.Click += new EventHandler(this.Modificar_Click);
             this.btn_cancelar.Click += new EventHandler(this.Cancelar_Click);
             this.bs_objetos.DataSourceChanged += new EventHandler(this.Objetos_DataSourceChanged);
+            ((FuenteObjetos)this.bs_objetos).Grilla = this.dgrid_objetos;
             this.dgrid_objetos.SelectionChanged += new EventHandler(this.Grilla_SelectionChanged);
             this.dgrid_objetos.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.Grilla_SelectionChanged);
             this.ModoEdicion(false);
@@ -156,6 +157,8 @@ namespace BookerPlus
 
         private void Cancelar_Click(object sender, EventArgs e)
         {
+            // Lo escrito no queda para el próximo Nuevo o Modificar (p. ej. una contraseña).
+            this.LimpiarEditor(this.p_interiorDerecho);
             this.ModoEdicion(false);
             // Al volver a la consulta se muestra de nuevo la fila actual, después de que el
             // derivado limpió lo suyo.
@@ -196,6 +199,33 @@ namespace BookerPlus
             return b;
         }
 
+        /// <summary>
+        /// En Mono la grilla falla (ArgumentOutOfRange "y") si la lista nueva es más corta que la
+        /// fila actual: queda desatada hasta que la posición vuelve a ser válida.
+        /// </summary>
+        private class FuenteObjetos : BindingSource
+        {
+            public DataGridView Grilla;
+            private bool _desatada;
+
+            public FuenteObjetos(System.ComponentModel.IContainer c) : base(c) { }
+
+            protected override void OnListChanged(System.ComponentModel.ListChangedEventArgs e)
+            {
+                if (Grilla != null && Grilla.DataSource == this && this.CurrencyManager.Position >= this.Count)
+                {
+                    Grilla.DataSource = null;
+                    _desatada = true;
+                }
+                base.OnListChanged(e);
+                if (_desatada && this.CurrencyManager.Position < this.Count)
+                {
+                    _desatada = false;
+                    Grilla.DataSource = this;
+                }
+            }
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -211,7 +241,7 @@ namespace BookerPlus
             this.p_abm = new Panel();
             this.p_modElim = new Panel();
             this.p_guardar = new Panel();
-            this.bs_objetos = new BindingSource(this.components);
+            this.bs_objetos = new FuenteObjetos(this.components);
             this.btn_agregar = NuevoBoton("btn_agregar", "      Nuevo", global::BookerPlus.Properties.Resources.nuevo, global::BookerPlus.Properties.Resources.nuevo_hover, DockStyle.Left);
             this.btn_modificar = NuevoBoton("btn_modificar", "      Modificar", global::BookerPlus.Properties.Resources.config, global::BookerPlus.Properties.Resources.config, DockStyle.Left);
             this.btn_eliminar = NuevoBoton("btn_eliminar", "      Eliminar", global::BookerPlus.Properties.Resources.cancelar, global::BookerPlus.Properties.Resources.cancelar_hover, DockStyle.Left);
@@ -251,12 +281,10 @@ namespace BookerPlus
             this.dgrid_objetos.AllowUserToResizeRows = false;
             this.dgrid_objetos.AutoGenerateColumns = true;
             this.dgrid_objetos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgrid_objetos.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCells;
             this.dgrid_objetos.BackgroundColor = Color.FromArgb(64, 64, 64);
             this.dgrid_objetos.BorderStyle = BorderStyle.None;
             this.dgrid_objetos.DefaultCellStyle.BackColor = Color.FromArgb(64, 64, 64);
             this.dgrid_objetos.DefaultCellStyle.ForeColor = Color.WhiteSmoke;
-            this.dgrid_objetos.Font = new Font("Segoe UI", 12F);
             this.dgrid_objetos.Dock = DockStyle.Fill;
             this.dgrid_objetos.MultiSelect = false;
             this.dgrid_objetos.Name = "dgrid_objetos";

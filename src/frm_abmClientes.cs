@@ -168,15 +168,14 @@ namespace BookerPlus
                 ctrlUsuarios _userCtrl = new ctrlUsuarios();
                 frm_eleccionFechas f = new frm_eleccionFechas("Cliente desde:");
                 f.ShowDialog();
-                // The log file is created before the dialogs are checked. It is emptied even when
-                // the user cancels or picks "Ninguno".
-                System.IO.StreamWriter Archivo = new System.IO.StreamWriter(@"C:\\Users\\" + Environment.UserName + @"\Desktop\Mails-Malos.txt");
                 if (f.Eligio)
                 {
                     frm_seleccion frm_sel = new frm_seleccion(_userCtrl.ListaParaComboBoxConNinguno(), "Seleccione mail de usuario");
                     frm_sel.ShowDialog();
-                    // "Ninguno" means the user chose no sender account, so nothing is sent.
-                    if (frm_sel.ObjetoSeleccionado.ToString() != "Ninguno")
+                    // Closing without a choice or "Ninguno" means no sender account, so nothing is
+                    // sent. Only then is the log of failed addresses written (and closed even on error).
+                    if (frm_sel.ObjetoSeleccionado != null && frm_sel.ObjetoSeleccionado.ToString() != "Ninguno")
+                    using (System.IO.StreamWriter Archivo = new System.IO.StreamWriter(@"C:\\Users\\" + Environment.UserName + @"\Desktop\Mails-Malos.txt"))
                     {
                         ctrlReservas ctrl = new ctrlReservas();
                         string Mail = "";
@@ -203,7 +202,6 @@ namespace BookerPlus
                         }
                     }
                 }
-                Archivo.Close();
             }
             catch (Exception ex)
             {

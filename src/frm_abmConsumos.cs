@@ -1,14 +1,13 @@
-using System;
-using System.Windows.Forms;
-
 namespace BookerPlus
 {
-    // ABM de consumos del bar.
-    public class frm_abmConsumos : Form
+    /// <summary>
+    /// Consumos del bar: las ventas cargadas a las estadías de hoy.
+    /// </summary>
+    public class frm_abmConsumos : frm_abmVentas
     {
-        public frm_abmConsumos()
+        public frm_abmConsumos() : base(null)
         {
-            throw new NotImplementedException();
+            this.Text = "Consumos del bar";
         }
     }
 }

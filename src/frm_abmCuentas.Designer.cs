@@ -211,7 +211,8 @@ namespace BookerPlus
             this.cb_bancos.Name = "cb_bancos";
             this.cb_bancos.Size = new System.Drawing.Size(334, 58);
             this.cb_bancos.TabIndex = 164;
-            this.cb_bancos.SelectedIndexChanged += new System.EventHandler(this.cb_bancos_SelectedIndexChanged);
+            this.cb_bancos.SelectedIndexChanged += new System.EventHandler(this.cb_bancos_CambioBanco);
+            this.cb_bancos.SelectionChangeCommitted += new System.EventHandler(this.cb_bancos_SelectedIndexChanged);
             // 
             // txt_titular
             // 
@@ -349,7 +350,7 @@ namespace BookerPlus
             this.cb_propietarios.Name = "cb_propietarios";
             this.cb_propietarios.Size = new System.Drawing.Size(418, 58);
             this.cb_propietarios.TabIndex = 173;
-            this.cb_propietarios.SelectedIndexChanged += new System.EventHandler(this.cb_propietarios_SelectedIndexChanged);
+            this.cb_propietarios.SelectionChangeCommitted += new System.EventHandler(this.cb_propietarios_SelectedIndexChanged);
             // 
             // label7
             // 
@@ -469,7 +470,7 @@ namespace BookerPlus
             this.cb_tiposCuentas.Name = "cb_tiposCuentas";
             this.cb_tiposCuentas.Size = new System.Drawing.Size(418, 58);
             this.cb_tiposCuentas.TabIndex = 184;
-            this.cb_tiposCuentas.SelectedIndexChanged += new System.EventHandler(this.cb_tiposCuentas_SelectedIndexChanged);
+            this.cb_tiposCuentas.SelectionChangeCommitted += new System.EventHandler(this.cb_tiposCuentas_SelectedIndexChanged);
             // 
             // frm_abmCuentas
             // 

@@ -38,6 +38,24 @@ namespace BookerPlus
 
             return frm;
         }
+        /// <summary>
+        /// El diseño está guardado a 12x25. Al ajustar la escala .NET también escala Padding, Mono
+        /// no: se escala aquí, si no los botones de abajo quedan aplastados.
+        /// </summary>
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if (Type.GetType("Mono.Runtime") != null) EscalarPadding(this.Controls, factor);
+        }
+        private static void EscalarPadding(Control.ControlCollection controles, System.Drawing.SizeF f)
+        {
+            foreach (Control c in controles)
+            {
+                Padding p = c.Padding;
+                c.Padding = new Padding((int)(p.Left * f.Width), (int)(p.Top * f.Height), (int)(p.Right * f.Width), (int)(p.Bottom * f.Height));
+                EscalarPadding(c.Controls, f);
+            }
+        }
         private void ActualizarGrilla(List<cCuenta> _lista)
         {
             // The binding is reset before the new list is attached, so the grid reflects the fresh
@@ -216,6 +234,13 @@ namespace BookerPlus
                 }
             }
         }
+        // Al cambiar el banco, también desde Ver o al cargar, el combo muestra sus sucursales. Los
+        // editores de los combos se abren solo cuando el usuario elige (SelectionChangeCommitted).
+        private void cb_bancos_CambioBanco(object sender, EventArgs e)
+        {
+            if (this.cb_bancos.SelectedItem != null)
+                this.ActualizarSucursal(((cBanco)this.cb_bancos.SelectedItem).Sucursales());
+        }
         private void cb_propietarios_SelectedIndexChanged(object sender, EventArgs e)
         {
             cPropietario _op = (cPropietario)this.cb_propietarios.SelectedItem;
@@ -272,10 +297,11 @@ namespace BookerPlus
         /// </summary>
         private void frm_abmCuentas_Shown(object sender, EventArgs e)
         {
-            this.ActualizarGrilla(this._ctrl.DevolverLista());
             this.ActualizarBanco(this._ctrlBancos.ListaParaComboBox());
             this.ActualizarPropietarios(this._ctrlPropietarios.ListaParaComboBox());
             this.ActualizarTiposCuentas(this._ctrlTiposCuentas.ListaParaComboBox());
+            // La grilla al final: al enlazarla se muestra la fila actual con Ver, que elige en los combos.
+            this.ActualizarGrilla(this._ctrl.DevolverLista());
         }
         #endregion
     }

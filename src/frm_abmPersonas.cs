@@ -90,7 +90,7 @@ namespace BookerPlus
             l.AutoSize = true;
             l.BackColor = Color.Transparent;
             l.Font = new Font("Segoe UI Light", 13F);
-            l.Location = new Point(15, y);
+            l.Location = new Point(18, y);
             l.Name = nombre;
             l.Text = texto;
             return l;
@@ -112,20 +112,21 @@ namespace BookerPlus
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.label2 = NuevaEtiqueta("label2", "Nombre y apellido :", 10);
-            this.label8 = NuevaEtiqueta("label8", "DNI :", 84);
-            this.label6 = NuevaEtiqueta("label6", "Teléfono :", 121);
-            this.label5 = NuevaEtiqueta("label5", "Celular :", 158);
-            this.label9 = NuevaEtiqueta("label9", "Dirección :", 195);
-            this.label4 = NuevaEtiqueta("label4", "Mail :", 232);
-            this.label3 = NuevaEtiqueta("label3", "Localidad :", 272);
-            this.txt_nombre = NuevoCampo(new TextBox(), "txt_nombre", 20, 41, 295, 100);
-            this.txt_dni = NuevoCampo(new CONTROLES.TextBox_Int(), "txt_dni", 121, 81, 194, 101);
-            this.txt_tel = NuevoCampo(new TextBox(), "txt_tel", 121, 118, 194, 102);
-            this.txt_cel = NuevoCampo(new TextBox(), "txt_cel", 121, 155, 194, 103);
-            this.txt_direccion = NuevoCampo(new TextBox(), "txt_direccion", 121, 192, 194, 104);
-            this.txt_mail = NuevoCampo(new TextBox(), "txt_mail", 121, 229, 194, 105);
-            this.cb_localidades = NuevoCampo(new ComboBox(), "cb_localidades", 121, 269, 194, 106);
+            // Filas cada 37 px; los derivados agregan las suyas debajo de Localidad.
+            this.label2 = NuevaEtiqueta("label2", "Nombre :", 18);
+            this.label8 = NuevaEtiqueta("label8", "DNI :", 55);
+            this.label6 = NuevaEtiqueta("label6", "Teléfono :", 92);
+            this.label5 = NuevaEtiqueta("label5", "Celular :", 129);
+            this.label9 = NuevaEtiqueta("label9", "Dirección :", 166);
+            this.label4 = NuevaEtiqueta("label4", "Mail :", 203);
+            this.label3 = NuevaEtiqueta("label3", "Localidad :", 240);
+            this.txt_nombre = NuevoCampo(new TextBox(), "txt_nombre", 111, 15, 252, 100);
+            this.txt_dni = NuevoCampo(new CONTROLES.TextBox_Int(), "txt_dni", 111, 52, 252, 101);
+            this.txt_tel = NuevoCampo(new TextBox(), "txt_tel", 111, 89, 252, 102);
+            this.txt_cel = NuevoCampo(new TextBox(), "txt_cel", 111, 126, 252, 103);
+            this.txt_direccion = NuevoCampo(new TextBox(), "txt_direccion", 111, 163, 252, 104);
+            this.txt_mail = NuevoCampo(new TextBox(), "txt_mail", 111, 200, 252, 105);
+            this.cb_localidades = NuevoCampo(new ComboBox(), "cb_localidades", 111, 237, 252, 106);
             this.p_interiorDerecho.SuspendLayout();
             this.p_derecho.SuspendLayout();
             this.SuspendLayout();
@@ -154,7 +155,7 @@ namespace BookerPlus
             this.p_interiorDerecho.Controls.Add(this.label4);
             this.p_interiorDerecho.Controls.Add(this.txt_tel);
             // p_derecho
-            this.p_derecho.Size = new Size(348, 399);
+            this.p_derecho.Size = new Size(400, 399);
             // frm_abmPersonas
             this.Name = "frm_abmPersonas";
             this.p_interiorDerecho.ResumeLayout(false);

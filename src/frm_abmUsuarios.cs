@@ -127,6 +127,7 @@ namespace BookerPlus
 
                     }
                 }
+                else new frm_confirmacion("Mensaje de error o aviso", ex.Message, true).ShowDialog();
         }
         }
 
@@ -146,16 +147,21 @@ namespace BookerPlus
         private void frm_abmUsuarios_Load(object sender, EventArgs e)
         {
             ActualizarGrilla(_ctrl.DevolverLista());
+            // Sin gestor de ventanas (Mono sobre Xvfb) Activated no llega: los permisos se cargan aquí también.
+            frm_abmUsuarios_Activated(sender, e);
         }
 
         private void frm_abmUsuarios_Activated(object sender, EventArgs e)
         {
             // This runs on every activation, so a profile created in frm_abmPermisos appears on
             // return. This local _ctrl hides the field of the same name.
+            string permiso = cb_permisos.Text;
             ctrlPermisos _ctrl = new ctrlPermisos();
             bs_permisos.DataSource = _ctrl.ListaParaComboBox();
             cb_permisos.DataSource = bs_permisos;
             cb_permisos.DisplayMember = "Nombre";
+            // Recargar no cambia el permiso elegido (salvo "Nuevo permiso", que volvería a abrir el ABM).
+            if (permiso != "" && permiso != "Nuevo permiso") cb_permisos.Text = permiso;
         }
 
         private void cb_permisos_SelectedIndexChanged(object sender, EventArgs e)

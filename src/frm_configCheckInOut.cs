@@ -14,6 +14,8 @@ namespace BookerPlus
 
         private void btn_guardar_Click(object sender, EventArgs e)
         {
+            try
+            {
             cConfiguracion.HoraCheckIn = txt_checkIn.Text;
             cConfiguracion.HoraCheckOut = txt_checkOut.Text;
             cConfiguracion.TextoCheckOut= txt_textoCheckOut.Text;
@@ -24,6 +26,11 @@ namespace BookerPlus
             ctrlConfiguracion ctrl_config = new ctrlConfiguracion();
             ctrl_config.ModificarChecks();
             this.Close();
+            }
+            catch (Exception ex)
+            {
+                new frm_confirmacion("Mensaje", ex.Message, true).ShowDialog();
+            }
         }
 
         private void frm_configCheckInOut_Shown(object sender, EventArgs e)

@@ -24,6 +24,8 @@ namespace BookerPlus
 
         private void btn_guardar_Click(object sender, EventArgs e)
         {
+            try
+            {
             cConfiguracion.EnviarEmail = cb_enviarCorreos.Checked;
             // Convert.ToInt32 throws FormatException on empty or non-numeric text.
             cConfiguracion.Puerto = Convert.ToInt32(txt_puerto.Text);
@@ -31,6 +33,11 @@ namespace BookerPlus
             ctrlConfiguracion ctrl = new ctrlConfiguracion();
             ctrl.ModificarEmails();
             this.Close();
+            }
+            catch (Exception ex)
+            {
+                new frm_confirmacion("Mensaje", ex.Message, true).ShowDialog();
+            }
         }
 
         private void frm_configMails_Shown(object sender, EventArgs e)
@@ -61,12 +68,12 @@ namespace BookerPlus
         {
             if (cb_gmailPredefinido.Checked)
             {
-                txt_host.Enabled = false;
+                txt_host.Enabled = txt_puerto.Enabled = false;
                 txt_host.Text = "smtp.gmail.com";
                 txt_puerto.Text = "587";
             }
             else
-                txt_host.Enabled = true;
+                txt_host.Enabled = txt_puerto.Enabled = true;
         }
 
         #region Designer
@@ -158,7 +165,6 @@ namespace BookerPlus
             // txt_puerto
             // 
             this.txt_puerto.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
-            this.txt_puerto.Enabled = false;
             this.txt_puerto.Font = new System.Drawing.Font("Segoe UI Light", 13F);
             this.txt_puerto.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.txt_puerto.Location = new System.Drawing.Point(103, 77);

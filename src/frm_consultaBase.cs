@@ -161,12 +161,10 @@ namespace BookerPlus
             this.dgrid_objetos.AllowUserToResizeRows = false;
             this.dgrid_objetos.AutoGenerateColumns = true;
             this.dgrid_objetos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgrid_objetos.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCells;
             this.dgrid_objetos.BackgroundColor = Color.FromArgb(64, 64, 64);
             this.dgrid_objetos.BorderStyle = BorderStyle.None;
             this.dgrid_objetos.DefaultCellStyle.BackColor = Color.FromArgb(64, 64, 64);
             this.dgrid_objetos.DefaultCellStyle.ForeColor = Color.WhiteSmoke;
-            this.dgrid_objetos.Font = new Font("Segoe UI", 12F);
             this.dgrid_objetos.Dock = DockStyle.Fill;
             this.dgrid_objetos.Name = "dgrid_objetos";
             this.dgrid_objetos.ReadOnly = true;

@@ -52,6 +52,23 @@ namespace BookerPlus
             InitializeComponent();
             
         }
+        /// <summary>
+        /// El diseño está guardado a 12x25: al ajustar la escala .NET también escala Padding y Mono
+        /// no. Se escala aquí, si no el buscador y los botones de abajo quedan aplastados.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if (Type.GetType("Mono.Runtime") != null) EscalarPadding(this.Controls, factor);
+        }
+        internal static void EscalarPadding(Control.ControlCollection controles, SizeF f)
+        {
+            foreach (Control c in controles)
+            {
+                c.Padding = new Padding((int)(c.Padding.Left * f.Width), (int)(c.Padding.Top * f.Height), (int)(c.Padding.Right * f.Width), (int)(c.Padding.Bottom * f.Height));
+                EscalarPadding(c.Controls, f);
+            }
+        }
         private void ActualizarCB(List<CLASES.cConcepto> _lista)
         {
             // The bindings are reset before the source is swapped, so the combo does not keep
@@ -70,6 +87,8 @@ namespace BookerPlus
             bs_subconceptos.ResetBindings(true);
             bs_subconceptos.DataSource = _lista;
             cb_subconceptos.DataSource = this.bs_subconceptos;
+            // Mono no elige el primero al cambiar la lista: sin esto Buscar recibe null.
+            if (_lista.Count > 0) cb_subconceptos.SelectedIndex = 0;
           
         }
         private void ActualizarCB(List<CLASES.cCaja> _lista)
@@ -412,6 +431,24 @@ namespace BookerPlus
 
         private void btn_exportarAExcel_Click(object sender, EventArgs e)
         {
+            try
+            {
+                // La grilla a una hoja de Excel: encabezados en la fila 1, como en frm_estadisticasCajas.
+                Microsoft.Office.Interop.Excel.Application aplicacion = new Microsoft.Office.Interop.Excel.Application();
+                Microsoft.Office.Interop.Excel._Worksheet hoja = (Microsoft.Office.Interop.Excel._Worksheet)aplicacion.Workbooks.Add(Type.Missing).ActiveSheet;
+                foreach (DataGridViewColumn dc in dgrid_objetos.Columns)
+                    hoja.Cells[1, dc.Index + 1] = dc.Name;
+                foreach (DataGridViewRow row in dgrid_objetos.Rows)
+                    for (int j = 0; j < dgrid_objetos.Columns.Count; j++)
+                        hoja.Cells[row.Index + 2, j + 1] = row.Cells[j].Value;
+                hoja.Cells.ColumnWidth = 30;
+                aplicacion.Visible = true;
+                aplicacion.UserControl = true;
+            }
+            catch (Exception exc)
+            {
+                new frm_confirmacion("Mensaje", exc.Message, true).ShowDialog();
+            }
         }
 
         private void p_fechas_Paint(object sender, PaintEventArgs e)
@@ -802,7 +839,7 @@ namespace BookerPlus
             this.btn_exportarAExcel.Name = "btn_exportarAExcel";
             this.btn_exportarAExcel.Size = new System.Drawing.Size(220, 68);
             this.btn_exportarAExcel.TabIndex = 214;
-            this.btn_exportarAExcel.Text = "     todo";
+            this.btn_exportarAExcel.Text = "     Exportar";
             this.btn_exportarAExcel.UseVisualStyleBackColor = false;
             this.btn_exportarAExcel.Click += new System.EventHandler(this.btn_exportarAExcel_Click);
             // 

@@ -65,7 +65,7 @@ namespace BookerPlus
 
             ctrlFormasDePagos ctrl = new ctrlFormasDePagos();
 
-            cSubtotal c2 = new cSubtotal(ctrl.Buscar(formaDePago), 0);
+            cSubtotal c2 = new cSubtotal(ctrl.Buscar(formaDePago) ?? new cFormaDePago(formaDePago, false, true, false, false, false, false, true, false), 0);
             _subtotales.Add(c2);
             return c2;
         }
@@ -108,7 +108,7 @@ namespace BookerPlus
         /// </summary>
         private void frm_consultaCaja_Shown(object sender, EventArgs e)
         {
-            ActualizarCB(ctrl.DevolverLista());
+            ActualizarCB(ctrl.DevolverLista(0));
 
             ctrlCajas ctrlCaja = new ctrlCajas();
             ActualizarCB(ctrlCaja.DevolverTodas());
@@ -215,11 +215,8 @@ namespace BookerPlus
         {
             try
             {
-                // This local _obj shadows the field of the same name: the search uses the combo
-                // selection, but ActualizarGrilla still reads the field to decide the sign of
-                // outflows, so the field must already hold a contract (set by
-                // cb_contratos_SelectedIndexChanged) or the sign test throws.
-                cContrato _obj = (cContrato)cb_contratos.SelectedItem;
+                // El contrato buscado queda en el campo: ActualizarGrilla lo lee para el signo de los egresos.
+                _obj = (cContrato)cb_contratos.SelectedItem;
                 if (cb_configuracion.Checked)
                 {
                     cCaja o = (cCaja)cb_cajas.SelectedItem;

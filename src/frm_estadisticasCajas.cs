@@ -28,6 +28,12 @@ namespace BookerPlus
             // title.
             this._facturacion = facturacion;
         }
+        // Guardado a 12x25 como frm_consultaConceptos: Mono no escala Padding.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if (Type.GetType("Mono.Runtime") != null) frm_consultaConceptos.EscalarPadding(this.Controls, factor);
+        }
         #endregion
         #region EVENTOS
         private void ActualizarGrilla(DataTable dt)
@@ -62,7 +68,7 @@ namespace BookerPlus
             // When Desde's date is later than Hasta's, Hasta is moved to Desde's session. This
             // works because a DropDownList combo selects the item whose text matches what is
             // assigned to Text.
-            if (caj.Fecha > cah.Fecha)
+            if (caj != null && cah != null && caj.Fecha > cah.Fecha)
                 cb_cajasHasta.Text = caj.ToString();
         }
         private void frm_estadisticasCajas_Shown(object sender, EventArgs e)
@@ -166,7 +172,7 @@ namespace BookerPlus
             {
                 string mensaje = "Error: ";
                 mensaje += ex.Message;
-                mensaje += " Line: ";
+                mensaje += " Origen: ";
                 mensaje += ex.Source;
                 MessageBox.Show(mensaje, "Error");
             }

@@ -214,6 +214,8 @@ namespace BookerPlus
                         MetodoDeActualizacion.Actualizar(null);
                         ctrlProcesosReserva _proc = new ctrlProcesosReserva();
                         MetodoDeActualizacion.Actualizar(_proc.CrearReserva(Reserva, _cliente,_Nuevocliente, _guardada));
+                        // La reserva nueva se avisa al motor de reservas web (su primer lugar).
+                        new SincronizacionDelMotor().EnviarNuevaReserva(new ReservaSincro { ID = Reserva.Nro, Id_unidad = Reserva.Estadias()[0].Lugar.ID(), Desde = Reserva.Desde, Hasta = Reserva.Hasta });
                         // _guardada was passed to CrearReserva above and is set only after a
                         // successful save. _cliente then becomes the saved guest.
                         _guardada = true;
@@ -942,6 +944,7 @@ namespace BookerPlus
             this.cb_localidades.Location = new Point(10, 371);
             this.cb_localidades.Name = "cb_localidades";
             this.cb_localidades.Size = new Size(214, 31);
+            this.cb_localidades.SelectedIndexChanged += new EventHandler(this.cb_localidades_SelectedIndexChanged);
             this.cb_localidades.TabIndex = 163;
             this.cb_localidades.Visible = false;
             // 
@@ -1163,6 +1166,8 @@ namespace BookerPlus
             dataGridViewCellStyle2.SelectionForeColor = SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = DataGridViewTriState.False;
             this.dgrid_estadias.DefaultCellStyle = dataGridViewCellStyle2;
+            // Con la letra de 12 de las celdas, en filas mas bajas Mono no dibuja el texto.
+            this.dgrid_estadias.RowTemplate.Height = 30;
             this.dgrid_estadias.Dock = DockStyle.Fill;
             this.dgrid_estadias.Location = new Point(8, 33);
             this.dgrid_estadias.MultiSelect = false;
@@ -1173,7 +1178,7 @@ namespace BookerPlus
             this.dgrid_estadias.Size = new Size(476, 137);
             this.dgrid_estadias.TabIndex = 219;
             this.dgrid_estadias.Tag = "0";
-            this.tt_indicador.SetToolTip(this.dgrid_estadias, "Para eliminar estadias o adicionales haga doble click en la que quiera eliminar");
+            this.tt_indicador.SetToolTip(this.dgrid_estadias, "Para modificar estadias o adicionales haga doble click en la que quiera modificar");
             this.dgrid_estadias.CellMouseClick += new DataGridViewCellMouseEventHandler(this.dgrid_estadias_CellMouseClick);
             this.dgrid_estadias.MouseClick += new MouseEventHandler(this.dgrid_estadias_MouseClick);
             this.dgrid_estadias.MouseDoubleClick += new MouseEventHandler(this.dgrid_adicionales_MouseDoubleClick);
@@ -1230,6 +1235,8 @@ namespace BookerPlus
             dataGridViewCellStyle4.SelectionForeColor = SystemColors.HighlightText;
             dataGridViewCellStyle4.WrapMode = DataGridViewTriState.False;
             this.dgrid_adicionales.DefaultCellStyle = dataGridViewCellStyle4;
+            // Con la letra de 12 de las celdas, en filas mas bajas Mono no dibuja el texto.
+            this.dgrid_adicionales.RowTemplate.Height = 30;
             this.dgrid_adicionales.Dock = DockStyle.Fill;
             this.dgrid_adicionales.Location = new Point(8, 33);
             this.dgrid_adicionales.MultiSelect = false;

@@ -224,6 +224,8 @@ namespace BookerPlus
         private void ActualizarGrilla(List<cPago> lista)
         {
             bs_pagos.ResetBindings(true);
+            // Sin soltar la lista, Mono conserva la posición de la fila anterior aunque ya no exista.
+            bs_pagos.DataSource = null;
             bs_pagos.DataSource = lista;
             dgrid_pagos.DataSource = bs_pagos;
             // Binding leaves the first row selected. Clearing it makes cms_pagos_Opening see no
@@ -663,8 +665,7 @@ namespace BookerPlus
                 }
                 else
                 {
-                    if (obj != null)
-                        this.tsm_comprobantePago.Visible = true;
+                    this.tsm_comprobantePago.Visible = obj != null;
                     this.tsm_modificarSenia.Visible = false;
                     this.tsm_confirmarSenia.Visible = false;
                     this.tsm_eliminarSenia.Visible = false;
@@ -833,9 +834,9 @@ namespace BookerPlus
                         ocupaciones.RepintarOcupaciones(this.Reserva);
 
                         //Imprime el comprobante si la forma de pago no envía datos
-                        if (!oSenia.FormaPago.EnviarDatos)
+                        if (!senia.FormaPago.EnviarDatos)
                         {
-                            PagoFrm imprimir = new PagoFrm(oSenia, this.Reserva);
+                            PagoFrm imprimir = new PagoFrm(senia, this.Reserva);
                             imprimir.Show();
                         }
                     }
@@ -851,7 +852,8 @@ namespace BookerPlus
         private void dgrid_pagos_MouseClick(object sender, MouseEventArgs e)
         {
             DataGridView dgrid = (DataGridView)sender;
-            if (e.Button == System.Windows.Forms.MouseButtons.Right)
+            // Sobre una celda el menú lo abre dgrid_pagos_CellMouseClick.
+            if (e.Button == System.Windows.Forms.MouseButtons.Right && dgrid.HitTest(e.X, e.Y).Type != DataGridViewHitTestType.Cell)
             {
                 cms_pagos.Show(Control.MousePosition);
             }
@@ -882,6 +884,8 @@ namespace BookerPlus
             {
                 string xError = "";
                 MetodoDeActualizacion.Actualizar(_ctrl.ModificarFechas(this.Reserva, dtp_desde.Value, dtp_hasta.Value, xError));
+                // Las fechas nuevas se avisan al motor de reservas web.
+                new SincronizacionDelMotor().CambiarDesdeHasta(Reserva.Nro, Reserva.Desde, Reserva.Hasta);
                 ActualizarGrilla(Reserva.EstadiasComplejas());
                 ActualizarGrilla(Reserva.Adicionales());
                 ctrlPanelContenedorOcupaciones panelOcupaciones = ctrlPanelContenedorOcupaciones.Activa();
@@ -986,7 +990,7 @@ namespace BookerPlus
                     if (frm.Guardar)
                     {
                         MetodoDeActualizacion.Actualizar(_ctrl.ModificarComentario(this.Reserva, frm.Texto));
-                        lbl_comentario.Text = "Comentarios: " + this.Reserva.Comentarios;
+                        lbl_comentario.Text = "Comentarios al pax: " + this.Reserva.Comentarios;
                     }
                 }
                 else if (lbl_observacion == (Label)cms_modReserva.SourceControl)
@@ -996,7 +1000,7 @@ namespace BookerPlus
                     if (frm.Guardar)
                     {
                         MetodoDeActualizacion.Actualizar(_ctrl.ModificarObservaciones(this.Reserva, frm.Texto));
-                        lbl_observacion.Text = "Observaciones: " + this.Reserva.Observaciones;
+                        ActualizarDatos();
                         ctrlPanelContenedorOcupaciones panelOcupaciones = ctrlPanelContenedorOcupaciones.Activa();
                         panelOcupaciones.ActualizarToolTip(this.Reserva);
                     }
@@ -1019,6 +1023,8 @@ namespace BookerPlus
                         cEstado oEstado = (cEstado)frm.ObjetoSeleccionado;
                         lbl_estado.Text = oEstado.Nombre;
                         MetodoDeActualizacion.Actualizar(_ctrl.ModificarEstado(_obj, oEstado));
+                        // La cancelación se avisa al motor de reservas web.
+                        if (oEstado.Cancelada) new SincronizacionDelMotor().CambiarDesdeHasta(_obj.Nro);
                         ctrlPanelContenedorOcupaciones panelOcupaciones = ctrlPanelContenedorOcupaciones.Activa();
                         panelOcupaciones.RepintarOcupaciones(_obj);
                         panelOcupaciones.CambiarOcupaciones();
@@ -1036,7 +1042,7 @@ namespace BookerPlus
 
                             // Choosing "Ninguno" skips the mail. The mail is compared by its
                             // display text.
-                            if (frmSelec.ObjetoSeleccionado.ToString() != "Ninguno")
+                            if (frmSelec.ObjetoSeleccionado != null && frmSelec.ObjetoSeleccionado.ToString() != "Ninguno")
                             {
                                 cMail oMail = new cMail();
                                 oMail.FormularMailyEnviar(_obj, leyAutomatica, (cUsuario)frmSelec.ObjetoSeleccionado, true);
@@ -1247,7 +1253,7 @@ namespace BookerPlus
                 ctrlUsuarios ctrlUsuario = new ctrlUsuarios();
                 frm_seleccion frmSelec = new frm_seleccion(ctrlUsuario.ListaParaComboBoxConNinguno(), "Seleccione mail de usuario");
                 frmSelec.ShowDialog();
-                if (frmSelec.ObjetoSeleccionado.ToString() != "Ninguno")
+                if (frmSelec.ObjetoSeleccionado != null && frmSelec.ObjetoSeleccionado.ToString() != "Ninguno")
                 {
                     cMail oMail = new cMail();
                     // The survey is sent as a legend built on the spot, with its body taken from
@@ -1555,6 +1561,8 @@ namespace BookerPlus
             this.dgrid_pagos.Name = "dgrid_pagos";
             this.dgrid_pagos.ReadOnly = true;
             this.dgrid_pagos.RowHeadersVisible = false;
+            // Mono no agranda las filas para la letra de 12: sin esto no se ve el texto.
+            this.dgrid_pagos.RowTemplate.Height = 30;
             this.dgrid_pagos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgrid_pagos.Size = new System.Drawing.Size(2278, 230);
             this.dgrid_pagos.TabIndex = 225;
@@ -1626,6 +1634,8 @@ namespace BookerPlus
             dataGridViewCellStyle103.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle103.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.dgrid_estadias.DefaultCellStyle = dataGridViewCellStyle103;
+            // Con la letra de 12 de las celdas, en filas mas bajas Mono no dibuja el texto.
+            this.dgrid_estadias.RowTemplate.Height = 30;
             this.dgrid_estadias.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgrid_estadias.Location = new System.Drawing.Point(0, 47);
             this.dgrid_estadias.Margin = new System.Windows.Forms.Padding(6);
@@ -1691,6 +1701,8 @@ namespace BookerPlus
             dataGridViewCellStyle105.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle105.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.dgrid_adicionales.DefaultCellStyle = dataGridViewCellStyle105;
+            // Con la letra de 12 de las celdas, en filas mas bajas Mono no dibuja el texto.
+            this.dgrid_adicionales.RowTemplate.Height = 30;
             this.dgrid_adicionales.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgrid_adicionales.Location = new System.Drawing.Point(0, 47);
             this.dgrid_adicionales.Margin = new System.Windows.Forms.Padding(6);
@@ -2098,7 +2110,7 @@ namespace BookerPlus
             this.btn_guardarFechas.Name = "btn_guardarFechas";
             this.btn_guardarFechas.Size = new System.Drawing.Size(70, 59);
             this.btn_guardarFechas.TabIndex = 246;
-            this.btn_guardarFechas.Text = "      Cerrar reserva";
+            this.btn_guardarFechas.Text = "      Guardar fechas";
             this.btn_guardarFechas.UseVisualStyleBackColor = false;
             this.btn_guardarFechas.Click += new System.EventHandler(this.btn_guardarFechas_Click);
             // 

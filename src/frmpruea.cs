@@ -1,14 +1,13 @@
-using System;
 using System.Windows.Forms;
 
 namespace BookerPlus
 {
-    // Formulario de prueba.
+    // Formulario de prueba: vacio, solo lo abre button1_Click, que no esta conectado a nada.
     public class frmpruea : Form
     {
         public frmpruea()
         {
-            throw new NotImplementedException();
+            Text = "Prueba";
         }
     }
 }

@@ -17,5 +17,11 @@ namespace CLASES
         {
             _propietario = propietario;
         }
+
+        internal override void Copiar(cLugar otro)
+        {
+            base.Copiar(otro);
+            _propietario = ((cAdicional)otro)._propietario;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace CLASES
 {
@@ -10,6 +11,8 @@ namespace CLASES
         private int _id;
         private DateTime _fecha;
         private bool _cerrada;
+        private List<cOperacion> _operaciones = new List<cOperacion>();
+        private List<cSubtotal> _subtotales = new List<cSubtotal>();
 
         // Fecha de apertura.
         public DateTime Fecha
@@ -32,6 +35,21 @@ namespace CLASES
         public int ID()
         {
             return _id;
+        }
+
+        // Operaciones y totales por forma de pago; los carga ctrlCajas.CargarOperaciones.
+        public List<cOperacion> Operaciones()
+        {
+            return _operaciones;
+        }
+        public List<cSubtotal> Subtotales()
+        {
+            return _subtotales;
+        }
+        internal void Operaciones(List<cOperacion> operaciones, List<cSubtotal> subtotales)
+        {
+            _operaciones = operaciones;
+            _subtotales = subtotales;
         }
 
         // Identifica la caja en menús y combos.

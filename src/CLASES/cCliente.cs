@@ -30,6 +30,14 @@ namespace CLASES
             _fechaNac = fechaNacimiento;
         }
 
+        // Lo usa ctrlClientes.Guardar: el cliente editado sigue siendo la misma instancia.
+        internal void Copiar(cCliente otro)
+        {
+            CopiarDatos(otro);
+            _profesion = otro._profesion;
+            _fechaNac = otro._fechaNac;
+        }
+
         public string Profesion()
         {
             return _profesion;

@@ -23,6 +23,15 @@ namespace CLASES
         {
             return _id;
         }
+        // Lo asigna ctrlConceptos al guardar.
+        internal void ID(int valor)
+        {
+            _id = valor;
+        }
+        internal void Copiar(cConcepto otro)
+        {
+            _descripcion = otro._descripcion;
+        }
 
         public override string ToString()
         {

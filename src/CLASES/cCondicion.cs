@@ -24,5 +24,11 @@ namespace CLASES
             _tipoCondicion = tipoCondicion;
             _tipoReserva = tipoReserva;
         }
+
+        // En la grilla del ABM de unidades: "condición / armado".
+        public override string ToString()
+        {
+            return _tipoCondicion + " / " + _tipoReserva;
+        }
     }
 }

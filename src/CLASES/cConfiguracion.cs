@@ -33,5 +33,18 @@ namespace CLASES
         public static bool EnviarEmail { get; set; }
         public static int Puerto { get; set; } = 587;
         public static string ServerHost { get; set; } = "";
+
+        // Dirección del motor de reservas web (SincronizacionDelMotor).
+        public static string SitioMotor { get; set; } = "";
+
+        // Datos del hotel y de la inmobiliaria (para los documentos y correos).
+        public static string HotelNombre { get; set; } = "";
+        public static string HotelDireccion { get; set; } = "";
+        public static string HotelTelefono { get; set; } = "";
+        public static string HotelMail { get; set; } = "";
+        public static string InmobiliariaNombre { get; set; } = "";
+        public static string InmobiliariaDireccion { get; set; } = "";
+        public static string InmobiliariaTelefono { get; set; } = "";
+        public static string InmobiliariaMail { get; set; } = "";
     }
 }

@@ -33,9 +33,15 @@ namespace CLASES
         {
             get { return _senia; }
         }
+        // Una reserva nueva puede empezar en este estado.
+        public bool Inicial { get; internal set; }
+        // Es cConfiguracion.EstadoVencido.
+        public bool Vencido { get; internal set; }
 
         public cEstado(int id, string nombre, cColor color, bool cancelada, bool senia)
         {
+            if (string.IsNullOrWhiteSpace(nombre))
+                throw new System.Exception("Ingrese el nombre.");
             _id = id;
             _nombre = nombre;
             _color = color;
@@ -50,6 +56,22 @@ namespace CLASES
         public cColor oColor()
         {
             return _color;
+        }
+        // Lo asigna la controladora al guardar.
+        internal void ID(int valor)
+        {
+            _id = valor;
+        }
+        // La controladora pasa los datos editados a la instancia de su lista.
+        internal void Copiar(cEstado otro)
+        {
+            _nombre = otro._nombre;
+            _color = otro._color;
+            _cancelada = otro._cancelada;
+            _senia = otro._senia;
+            Inicial = otro.Inicial;
+            Vencido = otro.Vencido;
+            _siguientes = otro._siguientes;
         }
 
         // Estados a los que se puede pasar desde este.

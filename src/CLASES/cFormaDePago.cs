@@ -78,6 +78,11 @@ namespace CLASES
         {
             _id = valor;
         }
+        internal void Copiar(cFormaDePago o)
+        {
+            _nombre = o._nombre; _efectivo = o._efectivo; _ingreso = o._ingreso; _egreso = o._egreso; _tarjeta = o._tarjeta;
+            _banco = o._banco; _enviarDatos = o._enviarDatos; _activa = o._activa; _pideComprobante = o._pideComprobante;
+        }
 
         public override string ToString()
         {

@@ -20,6 +20,8 @@ namespace CLASES
         {
             get { return _descripcion; }
         }
+        // null = leyenda particular; si no, la que se manda al pasar a ese estado.
+        public cEstado Estado { get; set; }
 
         public cLeyenda(string titulo, string descripcion)
         {

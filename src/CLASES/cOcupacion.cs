@@ -46,6 +46,12 @@ namespace CLASES
             _id = valor;
         }
 
+        // La misma instancia o el mismo registro (causa o estadía con igual id).
+        internal bool Misma(cOcupacion otra)
+        {
+            return otra == this || (otra != null && _id != 0 && otra._id == _id && (otra is cCausa) == (this is cCausa));
+        }
+
         // Mismo lugar y fechas que se pisan (el día de salida puede ser el de entrada de otra).
         public bool SeSuperpone(cOcupacion otra)
         {

@@ -15,6 +15,7 @@ namespace CLASES
         private decimal _importe;
         private cFormaDePago _formaPago;
         private bool _ingreso;
+        private string _detalle = "";
 
         public DateTime Fecha
         {
@@ -35,6 +36,16 @@ namespace CLASES
         public cFormaDePago FormaPago
         {
             get { return _formaPago; }
+        }
+        public bool Ingreso
+        {
+            get { return _ingreso; }
+        }
+        // Texto libre; en los pagos de reservas, la reserva.
+        public string Detalle
+        {
+            get { return _detalle; }
+            set { _detalle = value ?? ""; }
         }
 
         public cOperacion(int id, DateTime fecha, cConcepto concepto, cSubconcepto subConcepto, decimal importe, cFormaDePago formaPago, bool ingreso)

@@ -19,6 +19,7 @@ namespace CLASES
         private decimal _saldo;
         private int _nroOcupacion;
         private cEstadia _estadia;
+        private bool _pendiente;
 
         public DateTime Fecha
         {
@@ -50,6 +51,13 @@ namespace CLASES
         {
             get { return _vista; }
             internal set { _vista = value; }
+        }
+        // Solo una seña (cSenia) puede estar pendiente. Está aquí para que la grilla de pagos, que
+        // Mono arma con el tipo de la primera fila, tenga las mismas columnas para pagos y señas.
+        public bool Pendiente
+        {
+            get { return _pendiente; }
+            internal set { _pendiente = value; }
         }
         // Saldo de la reserva después de este pago (columna oculta).
         public decimal Saldo

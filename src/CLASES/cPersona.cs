@@ -55,6 +55,18 @@ namespace CLASES
             return _localidad;
         }
 
+        // Copia los datos de otra persona sobre esta (edición en el lugar).
+        protected void CopiarDatos(cPersona otra)
+        {
+            _dni = otra._dni;
+            _nombre = otra._nombre;
+            _telefono = otra._telefono;
+            _celular = otra._celular;
+            _direccion = otra._direccion;
+            _mail = otra._mail;
+            _localidad = otra._localidad;
+        }
+
         // Los combos seleccionan por el nombre.
         public override string ToString()
         {

@@ -162,12 +162,12 @@ namespace CLASES
         #endregion
 
         #region Pagos y ventas
-        // La lista misma: ctrlCajas la modifica y se relee enseguida.
+        // La lista misma; ctrlCajas la reemplaza por otra al cambiar un pago y se relee enseguida.
         public List<cPago> Pagos()
         {
             return _pagos;
         }
-        // La carga ctrlReservas.CargarPagos.
+        // La cargan ctrlReservas.CargarPagos y ctrlCajas.
         internal void Pagos(List<cPago> lista)
         {
             _pagos = lista ?? new List<cPago>();

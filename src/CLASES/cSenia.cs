@@ -7,18 +7,10 @@ namespace CLASES
     /// </summary>
     public class cSenia : cPago
     {
-        private bool _pendiente;
-
-        public bool Pendiente
-        {
-            get { return _pendiente; }
-            internal set { _pendiente = value; }
-        }
-
         public cSenia(DateTime fecha, cConcepto concepto, cSubconcepto subconcepto, decimal importe, cFormaDePago formaPago, string detalle, bool vista, bool pendiente)
             : base(fecha, concepto, subconcepto, importe, formaPago, detalle, vista)
         {
-            _pendiente = pendiente;
+            Pendiente = pendiente;
         }
     }
 }

@@ -36,6 +36,16 @@ namespace CLASES
         {
             return _concepto;
         }
+        // Lo asigna ctrlConceptos al guardar.
+        internal void ID(int valor)
+        {
+            _id = valor;
+        }
+        internal void Copiar(cSubconcepto otro)
+        {
+            _descripcion = otro._descripcion;
+            _derivacionAUnidad = otro._derivacionAUnidad;
+        }
 
         public override string ToString()
         {

@@ -16,6 +16,8 @@ namespace CLASES
 
         public cTipoCondicion(int id, string nombre, cColor color)
         {
+            if (string.IsNullOrWhiteSpace(nombre))
+                throw new System.Exception("Ingrese el nombre.");
             _id = id;
             _nombre = nombre;
             _color = color;
@@ -24,6 +26,17 @@ namespace CLASES
         public int ID()
         {
             return _id;
+        }
+        // Lo asigna la controladora al guardar.
+        internal void ID(int valor)
+        {
+            _id = valor;
+        }
+        // La controladora pasa los datos editados a la instancia de su lista.
+        internal void Copiar(cTipoCondicion otro)
+        {
+            _nombre = otro._nombre;
+            _color = otro._color;
         }
         public cColor oColor()
         {

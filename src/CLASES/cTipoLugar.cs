@@ -25,6 +25,8 @@ namespace CLASES
 
         public cTipoLugar(string descripcion, bool unidad, bool unidadExterna)
         {
+            if (string.IsNullOrWhiteSpace(descripcion))
+                throw new System.Exception("Ingrese la descripción.");
             _descripcion = descripcion;
             _unidad = unidad;
             _unidadExterna = unidadExterna;

@@ -15,6 +15,8 @@ namespace CLASES
 
         public cTipoReserva(int id, string nombre)
         {
+            if (string.IsNullOrWhiteSpace(nombre))
+                throw new System.Exception("Ingrese el nombre.");
             _id = id;
             _nombre = nombre;
         }
@@ -22,6 +24,16 @@ namespace CLASES
         public int ID()
         {
             return _id;
+        }
+        // Lo asigna la controladora al guardar.
+        internal void ID(int valor)
+        {
+            _id = valor;
+        }
+        // La controladora pasa los datos editados a la instancia de su lista.
+        internal void Copiar(cTipoReserva otro)
+        {
+            _nombre = otro._nombre;
         }
 
         public override string ToString()

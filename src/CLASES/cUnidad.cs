@@ -17,5 +17,12 @@ namespace CLASES
         {
             _condicion = condicion;
         }
+
+        internal override void Copiar(cLugar otro)
+        {
+            base.Copiar(otro);
+            _condicion.TipoCondicion = ((cUnidad)otro)._condicion.TipoCondicion;
+            _condicion.TipoReserva = ((cUnidad)otro)._condicion.TipoReserva;
+        }
     }
 }

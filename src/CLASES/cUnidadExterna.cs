@@ -24,5 +24,12 @@ namespace CLASES
         {
             return _propietario;
         }
+
+        internal override void Copiar(cLugar otro)
+        {
+            base.Copiar(otro);
+            _propietario = ((cUnidadExterna)otro)._propietario;
+            _tipoOriginal = ((cUnidadExterna)otro)._tipoOriginal;
+        }
     }
 }

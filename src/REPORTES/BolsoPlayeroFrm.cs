@@ -1,17 +1,21 @@
 using System;
-using System.Windows.Forms;
+using System.Data;
 using CLASES;
 
 namespace REPORTES
 {
     /// <summary>
-    /// Planilla de bolsos playeros del día.
+    /// Planilla de bolsos playeros: las unidades ocupadas esa noche y sus personas.
     /// </summary>
-    public class BolsoPlayeroFrm : Form
+    public class BolsoPlayeroFrm : ReporteFrm
     {
         public BolsoPlayeroFrm(DateTime fecha)
         {
-            throw new NotImplementedException();
+            DataTable t = Tabla("Unidad", "Cliente", "Personas");
+            foreach (cEstadiaCompleja e in Estadias(fecha, null))
+                if (e.Hasta > fecha.Date)
+                    t.Rows.Add(e.Lugar.Nombre, e.Reserva().Cliente.Nombre, e.Personas);
+            Mostrar("Bolso playero", fecha.ToLongDateString(), t);
         }
     }
 }

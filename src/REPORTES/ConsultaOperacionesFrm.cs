@@ -1,17 +1,16 @@
 using System;
 using System.Data;
-using System.Windows.Forms;
 
 namespace REPORTES
 {
     /// <summary>
-    /// Listado de operaciones.
+    /// Listado de operaciones, tal como lo da la consulta.
     /// </summary>
-    public class ConsultaOperacionesFrm : Form
+    public class ConsultaOperacionesFrm : ReporteFrm
     {
         public ConsultaOperacionesFrm(DataTable operaciones, string titulo)
         {
-            throw new NotImplementedException();
+            Mostrar(titulo, DateTime.Today.ToLongDateString(), operaciones);
         }
     }
 }

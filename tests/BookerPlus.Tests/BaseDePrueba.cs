@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using CONTROLADORA;
 using MySqlConnector;
@@ -22,9 +23,9 @@ namespace BookerPlus.Tests
             get { return Environment.GetEnvironmentVariable("BOOKERPLUS_TEST_DB") ?? "bookerplus_test"; }
         }
 
-        public static string Raiz()
+        public static string Raiz([CallerFilePath] string fuente = "")
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.GetDirectoryName(fuente);
             while (!File.Exists(Path.Combine(dir, "db", "schema.sql"))) dir = Path.GetDirectoryName(dir);
             return dir;
         }
