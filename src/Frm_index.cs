@@ -404,6 +404,9 @@ namespace BookerPlus
         //MAIL
         private void tsm_deEstado_Click(object sender, EventArgs e)
         {
+            // A failed send (or a user without mail) is shown, as in the other mail items.
+            try
+            {
             cOcupacion ocupacion = ((PanelOcupacion)cms_opcionesOcupacion.Tag).Ocupacion;
             ctrlUsuarios userCTRL = new ctrlUsuarios();
             ctrlLeyendas ctrl = new ctrlLeyendas();
@@ -415,6 +418,11 @@ namespace BookerPlus
                 cMail mail = new cMail();
                 mail.FormularMailyEnviar(oReserva, ctrl.LeyendaCorrespondiente(oReserva), user, true);
             });
+            }
+            catch (Exception ex)
+            {
+                new frm_confirmacion("Mensaje", ex.Message, true).ShowDialog();
+            }
         }
         #endregion
         #region cmsEnviarCorreo_Click
@@ -2115,6 +2123,9 @@ namespace BookerPlus
         #region csmEnviarWhatsapp_Click
         private void csmEnviarWhatsapp_Click(object sender, EventArgs e)
         {
+            // Without a program for the link (or a phone) the message says so, with the link.
+            try
+            {
             cOcupacion ocupacion = ((PanelOcupacion)cms_opcionesOcupacion.Tag).Ocupacion;
             ctrlLeyendas _ctrlLeyenda = new ctrlLeyendas();
             cReserva _reserva = ((cEstadia)ocupacion).Reserva();
@@ -2123,6 +2134,11 @@ namespace BookerPlus
             cWhatsapp _whats = new cWhatsapp();
 
             _whats.FormularMailyEnviar(_reserva, _leyenda, true);
+            }
+            catch (Exception ex)
+            {
+                new frm_confirmacion("Mensaje", ex.Message, true).ShowDialog();
+            }
         }
         #endregion
         #endregion

@@ -178,7 +178,7 @@ namespace BookerPlus
             // 
             this.p_abajo.Location = new System.Drawing.Point(0, 1569);
             this.p_abajo.Margin = new System.Windows.Forms.Padding(24, 23, 24, 23);
-            this.p_abajo.Padding = new System.Windows.Forms.Padding(80, 71, 80, 71);
+            this.p_abajo.Padding = new System.Windows.Forms.Padding(20);
             this.p_abajo.Size = new System.Drawing.Size(2884, 110);
             // 
             // lbl_busqueda
@@ -220,7 +220,7 @@ namespace BookerPlus
             // 
             this.p_buscador.Location = new System.Drawing.Point(0, 1335);
             this.p_buscador.Margin = new System.Windows.Forms.Padding(24, 23, 24, 23);
-            this.p_buscador.Padding = new System.Windows.Forms.Padding(80, 71, 80, 71);
+            this.p_buscador.Padding = new System.Windows.Forms.Padding(20);
             this.p_buscador.Size = new System.Drawing.Size(2724, 92);
             // 
             // label1
@@ -330,7 +330,7 @@ namespace BookerPlus
             // frm_abmClientes
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(12F, 25F);
-            this.ClientSize = new System.Drawing.Size(2884, 1679);
+            this.ClientSize = new System.Drawing.Size(2200, 1400);
             this.Margin = new System.Windows.Forms.Padding(24, 23, 24, 23);
             this.MinimumSize = new System.Drawing.Size(1844, 881);
             this.Name = "frm_abmClientes";

@@ -94,8 +94,8 @@ namespace CONTROLADORA
             return resumen;
         }
 
-        public DataTable Facturaciones(cCaja desde, cCaja hasta, bool detallado) { throw new NotImplementedException(); }
-        public DataTable Resultados(cCaja desde, cCaja hasta, bool detallado) { throw new NotImplementedException(); }
+        public DataTable Facturaciones(cCaja desde, cCaja hasta, bool detallado) { return new ctrlConsultas().Facturaciones(desde, hasta, detallado); }
+        public DataTable Resultados(cCaja desde, cCaja hasta, bool detallado) { return new ctrlConsultas().Resultados(desde, hasta, detallado); }
         #endregion
 
         #region Operaciones

@@ -144,6 +144,8 @@ namespace CONTROLADORA
                     nuevo.Nombre, condicion, armado, dni, original.ID());
                 original.Copiar(nuevo);
             }
+            // Mismo orden que al cargar: por tipo y nombre.
+            Lugares().Sort((a, b) => a.oTipoLugar().ID() != b.oTipoLugar().ID() ? a.oTipoLugar().ID().CompareTo(b.oTipoLugar().ID()) : string.Compare(a.Nombre, b.Nombre, StringComparison.OrdinalIgnoreCase));
         }
 
         // Eliminar un lugar es darlo de baja: las estadías que lo usaron lo siguen encontrando.

@@ -81,7 +81,6 @@ namespace REPORTES
             dgrid_filas.AllowUserToDeleteRows = false;
             dgrid_filas.RowHeadersVisible = false;
             dgrid_filas.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dgrid_filas.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             dgrid_filas.BackgroundColor = Color.FromArgb(64, 64, 64);
             dgrid_filas.ForeColor = Color.Black;
             dgrid_filas.Font = new Font("Segoe UI Light", 12F);
@@ -92,6 +91,8 @@ namespace REPORTES
             ForeColor = Color.WhiteSmoke;
             Font = new Font("Segoe UI", 12F);
             StartPosition = FormStartPosition.CenterScreen;
+            // Con la grilla ya armada, cada columna toma el ancho de su contenido.
+            Shown += delegate { dgrid_filas.AutoResizeColumns(); };
             Controls.Add(dgrid_filas);
             Controls.Add(lbl_fecha);
             Controls.Add(lbl_titulo);

@@ -25,8 +25,8 @@ namespace REPORTES
             t.Rows.Add("Mail", c.Mail());
             t.Rows.Add("Reserva", r.Nro);
             t.Rows.Add("Unidad", estadia.Lugar.Nombre);
-            t.Rows.Add("Ingreso", estadia.Desde.ToShortDateString() + " " + cConfiguracion.HoraCheckIn);
-            t.Rows.Add("Egreso", estadia.Hasta.ToShortDateString() + " " + cConfiguracion.HoraCheckOut);
+            t.Rows.Add("Ingreso", estadia.Desde.ToShortDateString() + " " + cConfiguracion.HoraCheckIn + " hs");
+            t.Rows.Add("Egreso", estadia.Hasta.ToShortDateString() + " " + cConfiguracion.HoraCheckOut + " hs");
             if (estadia is cEstadiaCompleja) t.Rows.Add("Personas", ((cEstadiaCompleja)estadia).Personas);
             t.Rows.Add("Firma", "");
             Mostrar("Tarjeta de registro - " + cConfiguracion.HotelNombre, DateTime.Today.ToLongDateString(), t);

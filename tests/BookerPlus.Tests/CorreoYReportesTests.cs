@@ -185,7 +185,7 @@ namespace BookerPlus.Tests
             Preparar();
             MenuDeLaReserva();
             ToolStripMenuItem promocion = Campo<ToolStripMenuItem>("tsm_enviarCorreo").DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Promoción");
-            Assert.Contains("Sin Mail no tiene cargado su mail", Index("cmsEnviarCorreo_Click", promocion, "Sin Mail")[0]);
+            Assert.Contains("Sin Mail no tiene cargado su mail", Index("tsm_deEstado_Click", null, "Sin Mail")[0]);
             Index("cmsEnviarCorreo_Click", promocion, "Ninguno");
             Index("cmsEnviarCorreo_Click", promocion, null);
             cConfiguracion.EnviarEmail = false;
@@ -239,9 +239,8 @@ namespace BookerPlus.Tests
         {
             Preparar();
             MenuDeLaReserva();
-            // Aquí no hay navegador: el enlace llega en el aviso.
-            Exception ex = Assert.Throws<TargetInvocationException>(() => Index("csmEnviarWhatsapp_Click", null)).InnerException;
-            Assert.Contains("https://wa.me/542235551234?text=*Bienvenida*\n\nSus datos:\n\nReserva Nº 1 a nombre de Ana Gómez", Uri.UnescapeDataString(ex.Message));
+            // Aquí ningún programa abre el enlace: llega en el aviso.
+            Assert.Contains("https://wa.me/542235551234?text=*Bienvenida*\n\nSus datos:\n\nReserva Nº 1 a nombre de Ana Gómez", Uri.UnescapeDataString(Index("csmEnviarWhatsapp_Click", null)[0]));
         }
 
         [Fact]
@@ -302,18 +301,31 @@ namespace BookerPlus.Tests
         }
 
         [Fact]
-        public void LosReportesDeContratosMuestranLaTablaDeLaConsulta()
+        public void LosReportesDeContratosMuestranSusSaldosYOperaciones()
         {
+            // Pedro (cuenta ajena, contrato de este año) es dueño del Depto A: una estadía pagada por
+            // transferencia (300) y un pago a él (egreso de 100, que en una cuenta ajena también suma).
             BaseDePrueba.Rehacer();
-            // Antes de la primera búsqueda no hay tabla ni contrato: el reporte abre vacío.
-            Con(() => new frm_consultaContratos().btn_reporte_Click(null, EventArgs.Empty));
+            Datos.Ejecutar("INSERT INTO propietarios (dni, nombre) VALUES (500, 'Pedro'); INSERT INTO lugares (nombre, id_tipo_lugar, dni_propietario) VALUES ('Depto A', 2, 500);"
+                + "INSERT INTO bancos (nombre) VALUES ('Banco'); INSERT INTO sucursales (id_banco, numero) VALUES (1, 10); INSERT INTO tipos_cuentas (nombre) VALUES ('Ahorro');"
+                + "INSERT INTO cuentas (titular, nro_cuenta, id_tipo_cuenta, id_banco, id_sucursal, dni_propietario) VALUES ('Pedro', '123', 1, 1, 1, 500);"
+                + "INSERT INTO contratos (descripcion, id_cuenta, desde, hasta) VALUES ('Alquiler', 1, @p0, @p1); INSERT INTO formas_pago (nombre, banco) VALUES ('Transferencia', 1);"
+                + "INSERT INTO subconceptos (id_concepto, descripcion, id_lugar) VALUES (1, 'Pago a Pedro', 1); INSERT INTO clientes (dni, nombre) VALUES (7, 'Ana');"
+                + "INSERT INTO reservas (desde, hasta, id_estado, dni_cliente, creada, modificada) VALUES (@p2, @p2, 1, 7, @p2, @p2);"
+                + "INSERT INTO estadias (id_reserva, id_lugar, desde, hasta, importe) VALUES (1, 1, @p2, @p2, 300);"
+                + "INSERT INTO operaciones (fecha, id_concepto, id_subconcepto, importe, id_forma_pago, ingreso, id_reserva, id_estadia) VALUES (@p2, 1, 1, 300, 2, 1, 1, 1), (@p2, 1, 4, 100, 1, 0, NULL, NULL)",
+                Hoy.AddMonths(-6), Hoy.AddMonths(6), Hoy);
+            new ctrlConfiguracion(Path.Combine(Path.GetTempPath(), "coneccion_" + BaseDePrueba.Nombre + ".txt"));
+            frm_consultaContratos f = new frm_consultaContratos();
+            Con(() => typeof(frm_consultaContratos).GetMethod("btn_saldosContratos_Click", Privado).Invoke(f, new object[] { null, EventArgs.Empty }));
+            Assert.Contains("\n1 - Alquiler|Pedro|" + Hoy.AddMonths(-6).ToShortDateString() + "|" + Hoy.AddMonths(6).ToShortDateString() + "|$ 400", Modal);
+            Con(() => new ConsultaOperacionesFrm(new ctrlConsultas().OperacionesDepositos(new ctrlContratos().DevolverLista()[0]), "Depositos de 1 - Alquiler").ShowDialog());
+            Assert.StartsWith("Depositos de 1 - Alquiler\n" + Hoy.ToLongDateString() + "\n", Modal);
+            Assert.Contains("|Pagos|1||300", Modal);
+            Assert.DoesNotContain("Pago a Pedro", Modal);
+            // Antes de la primera búsqueda no hay tabla ni contrato: el estado del contrato abre vacío.
+            Con(() => f.btn_reporte_Click(null, EventArgs.Empty));
             Assert.Equal("Estado del contrato \n", Modal);
-            DataTable t = new DataTable();
-            t.Columns.Add("Fecha");
-            t.Columns.Add("Reserva");
-            t.Rows.Add("01/02/2025", "7");
-            Con(() => new ConsultaOperacionesFrm(t, "Depositos de 1 - Alquiler").ShowDialog());
-            Assert.Equal("Depositos de 1 - Alquiler\n" + Hoy.ToLongDateString() + "\n01/02/2025|7", Modal);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CLASES;
@@ -51,6 +52,20 @@ namespace BookerPlus.Tests
             return BaseDePrueba.ConDialogos(() => f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }), si);
         }
 
+        // Corre una acción que abre un diálogo T y lo atiende con responder cuando éste devuelve true.
+        private static void ConDialogo<T>(Action accion, Func<T, bool> responder) where T : Form
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                    if (f.Visible && responder(f)) t.Stop();
+            };
+            t.Start();
+            try { accion(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
         [Fact]
         public void ElAsistenteGuardaHuespedEstadiasYAdicionalTrasPreguntarPorElHueco()
         {
@@ -60,9 +75,19 @@ namespace BookerPlus.Tests
             Assert.Contains("No hay ninguna estadia", Click(f, "btn_siguiente_Click")[0]);
             ((TextBox)Campo(f, "txt_dni")).Text = "30111222";
             ((TextBox)Campo(f, "txt_nombre")).Text = "Ana Gómez";
-            f.Reserva.Estadias(new cEstadiaCompleja(Lugar("101"), D, D.AddDays(2), "", 1000, 2, null, null, false));
-            f.Reserva.Estadias(new cEstadiaCompleja(Lugar("102"), D.AddDays(3), D.AddDays(5), "", 800, 2, null, null, false));
-            f.Reserva.Estadias(new cEstadia(Lugar("Cochera 1"), D, D.AddDays(2), "101", 100));
+            // La estadía nueva toma las fechas de la reserva y ofrece solo las unidades libres.
+            ConDialogo<frm_incluirEstadiaCompleja>(() => Click(f, "cmsUnidad_Click"), d =>
+            {
+                ComboBox lugares = (ComboBox)Campo(d, "cb_lugares");
+                if (lugares.Items.Count == 0) return false;
+                Assert.Equal(2, lugares.Items.Count);
+                ((NumericUpDown)Campo(d, "nud_importe")).Value = 1000;
+                Click(d, "btn_guardar_Click");
+                return true;
+            });
+            DateTime hoy = DateTime.Today;
+            f.Reserva.Estadias(new cEstadiaCompleja(Lugar("102"), hoy.AddDays(2), hoy.AddDays(4), "", 800, 2, null, null, false));
+            f.Reserva.Estadias(new cEstadia(Lugar("Cochera 1"), hoy, hoy.AddDays(1), "101", 100));
             // Entre las dos estadías queda un día libre: con "No" no se guarda.
             Assert.Contains("hueco", Click(f, "btn_siguiente_Click")[0]);
             Assert.Null(_ctrl.DevolverReservaPorDNI(30111222));
@@ -72,7 +97,7 @@ namespace BookerPlus.Tests
             Assert.Equal(new[] { "101", "102" }, r.EstadiasComplejas().ConvertAll(e => e.Lugar.Nombre));
             Assert.Equal("101", r.Adicionales()[0].Detalle);
             Assert.Equal(1900m, r.Precio);
-            Assert.Equal(D.AddDays(5), r.Hasta);
+            Assert.Equal(hoy.AddDays(4), r.Hasta);
             Assert.Equal("Recepción", r.Usuario.Nombre);
             f.Close();
         }
@@ -160,6 +185,28 @@ namespace BookerPlus.Tests
             _ctrl.Eliminar(r);
             cli.Eliminar(c);
             Assert.Empty(cli.DevolverLista());
+        }
+
+        [Fact]
+        public void LaSeniaVencidaPasaLaReservaAVencidaYCadaReservaAbreUnaSolaVentana()
+        {
+            Preparar();
+            cReserva r = Nueva(1, "101", D, D.AddDays(2)), otra = Nueva(2, "102", D, D.AddDays(2));
+            string sql = "INSERT INTO operaciones (fecha, id_concepto, id_subconcepto, importe, id_forma_pago, id_reserva, senia, pendiente) VALUES (@p0, 1, 2, 300, 1, @p1, 1, 1)";
+            Datos.Ejecutar(sql, DateTime.Today.AddDays(-1), r.Nro);
+            Datos.Ejecutar(sql, DateTime.Today.AddDays(3), otra.Nro);
+            Assert.Equal(2, _ctrl.ReservasSeniasPendientes().Count);
+            _ctrl.VerificarVencimientos();
+            Assert.Equal(r.Nro, _ctrl.DevolverLista(cConfiguracion.EstadoVencido).Single().Nro);
+            Assert.Equal("Reservada", _ctrl.DevolverReservaPorID(otra.Nro).Estado.Nombre);
+            BaseDePrueba.ConDialogos(delegate
+            {
+                frm_reserva.AbrirFormulario(_ctrl.DevolverReservaPorID(otra.Nro));
+                frm_reserva.AbrirFormulario(_ctrl.DevolverReservaPorID(otra.Nro));
+            });
+            Form f = Application.OpenForms.Cast<Form>().Single(x => x is frm_reserva);
+            Assert.Equal("Vence el: " + DateTime.Today.AddDays(3).ToShortDateString(), ((Label)Campo(f, "lbl_vencimiento")).Text);
+            f.Close();
         }
     }
 }
