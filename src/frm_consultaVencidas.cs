@@ -20,7 +20,7 @@ namespace BookerPlus
             InitializeComponent();
         }
 
-        // Se recarga cada vez que vuelve a la ventana: la reserva pudo cambiar de estado.
+        // Se carga al abrir y cada vez que vuelve a la ventana: la reserva pudo cambiar de estado.
         private void frm_consultaVencidas_Activated(object sender, EventArgs e)
         {
             try
@@ -63,6 +63,7 @@ namespace BookerPlus
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(dgrid_reservas);
             Controls.Add(lbl_titulo);
+            Load += frm_consultaVencidas_Activated;
             Activated += frm_consultaVencidas_Activated;
             ResumeLayout(false);
         }
