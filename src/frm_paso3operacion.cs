@@ -32,6 +32,7 @@ namespace BookerPlus
             MetodoDeActualizacion.Actualizar(null);
             ctrlProcesosReserva proc = new ctrlProcesosReserva();
             MetodoDeActualizacion.Actualizar(proc.CrearReserva(_paso1.Reserva, _paso1.Cliente, _paso1.ClienteNuevo, _paso1.Guardada));
+            new SincronizacionDelMotor().EnviarNuevaReserva(new ReservaSincro { ID = _paso1.Reserva.Nro, Id_unidad = _paso1.Reserva.Estadias()[0].Lugar.ID(), Desde = _paso1.Reserva.Desde, Hasta = _paso1.Reserva.Hasta });
             _paso1.Guardada = true;
             _paso1.Cliente = _paso1.ClienteNuevo;
             MetodoDeActualizacion.Actualizar(new ctrlCajas().GuardarOperacion(null, Senia));

@@ -139,7 +139,7 @@ namespace BookerPlus.Tests
             Campo<TextBox>(p3, "txt_importe").Text = "300";
             Click(p3, "btn_guardar_Click");
             cReserva r = _reservas.DevolverReservaPorDNI(30111222);
-            r.Pagos().AddRange(_cajas.DevolverPagos(r));
+            _reservas.CargarPagos(r);
             cSenia s = (cSenia)r.Pagos()[0];
             Assert.True(s.Pendiente && s.Importe == 300 && r.TotalPagos() == 0);
             Assert.True(p1.IsDisposed && p3.IsDisposed);
