@@ -104,6 +104,8 @@ namespace BookerPlus
         private void ActualizarGrilla(List<cEstadiaCompleja> _lista)
         {
             bs_estadiasComplejas.ResetBindings(false);
+            // Sin soltar la lista, Mono conserva la posición de la fila anterior aunque ya no exista.
+            bs_estadiasComplejas.DataSource = null;
             bs_estadiasComplejas.DataSource = _lista;
             dgrid_estadias.DataSource = bs_estadiasComplejas;
             decimal total = 0;
@@ -288,6 +290,7 @@ namespace BookerPlus
         private void ActualizarGrilla(List<cEstadia> _lista)
         {
             bs_adicionales.ResetBindings(true);
+            bs_adicionales.DataSource = null;
             bs_adicionales.DataSource = _lista;
             dgrid_adicionales.DataSource = bs_adicionales;
             decimal total = 0;

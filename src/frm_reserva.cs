@@ -177,9 +177,10 @@ namespace BookerPlus
         /// <param name="lista"></param>
         private void ActualizarGrilla(List<cEstadiaCompleja> lista)
         {
-            // The binding source is reset before its list is swapped, so the grid rebuilds its
-            // rows from the new list instead of keeping stale ones.
+            // The binding source lets go of the old list before the new one is bound: otherwise
+            // Mono keeps the old row position, which a shorter list no longer has.
             bs_estadiasComplejas.ResetBindings(true);
+            bs_estadiasComplejas.DataSource = null;
             bs_estadiasComplejas.DataSource = lista;
             dgrid_estadias.DataSource = bs_estadiasComplejas;
         }
@@ -187,6 +188,7 @@ namespace BookerPlus
         private void ActualizarGrilla(List<cEstadia> lista)
         {
             bs_adicionales.ResetBindings(true);
+            bs_adicionales.DataSource = null;
             bs_adicionales.DataSource = lista;
             dgrid_adicionales.DataSource = bs_adicionales;
         }

@@ -160,7 +160,11 @@ namespace CONTROLADORA
         public List<cReserva> ReservasSeniasPendientes()
         {
             List<cReserva> lista = DevolverLista(true);
-            foreach (cReserva r in lista) CargarPagos(r);
+            foreach (cReserva r in lista)
+            {
+                CargarPagos(r);
+                CargarVentas(r);
+            }
             return lista.FindAll(r => r.Pagos().Exists(p => p is cSenia && ((cSenia)p).Pendiente));
         }
 

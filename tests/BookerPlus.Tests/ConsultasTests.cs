@@ -222,9 +222,11 @@ namespace BookerPlus.Tests
             Assert.Equal(1, deudas.Rows.Count);
             Assert.Equal(1, Convert.ToInt32(deudas.Rows[0][0]));
             Assert.Equal(500m, deudas.Rows[0]["Debe"]);
+            // Lo que falta cobrar cuenta también las ventas: 2 x 50 a la reserva 1.
+            Datos.Ejecutar("INSERT INTO articulos (nombre, precio) VALUES ('Gaseosa', 50); INSERT INTO ventas (id_reserva, id_estadia, id_articulo, cantidad, precio, fecha) VALUES (1, 1, 1, 2, 50, NOW())");
             List<cReserva> restantes = null;
             List<string> avisos = Con<frm_seleccion>(principal, "tsm_reservasSenniasPendientes_Click", f => restantes = (List<cReserva>)Campo<DataGridView>(f, "dgrid_objetos").DataSource);
-            Assert.StartsWith("Resto a cobrar: $500", avisos[0]);
+            Assert.StartsWith("Resto a cobrar: $600", avisos[0]);
             Assert.Equal(1, restantes[0].Nro);
         }
 

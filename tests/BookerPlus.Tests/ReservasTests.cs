@@ -187,6 +187,46 @@ namespace BookerPlus.Tests
             Assert.Empty(cli.DevolverLista());
         }
 
+        // Eliminar (menú de la grilla) sobre esa fila, respondiendo "Si"; devuelve los avisos.
+        private static List<string> Quitar(Form f, string grilla, int fila)
+        {
+            DataGridView g = (DataGridView)Campo(f, grilla);
+            g.CurrentCell = g.Rows[fila].Cells[0];
+            f.ActiveControl = g;
+            ((ContextMenuStrip)Campo(f, "cms_opciones")).Show(g, System.Drawing.Point.Empty);
+            return BaseDePrueba.ConDialogos(() => f.GetType().GetMethod("cmsEliminar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new[] { Campo(f, "cmsEliminar"), EventArgs.Empty }), true);
+        }
+
+        [Fact]
+        public void QuitarUnaEstadiaOUnAdicionalNoDaErrorYLosTotalesLaSiguen()
+        {
+            Frm_index principal = new Frm_index();
+            Preparar();
+            BaseDePrueba.ConDialogos(principal.Show);
+            cReserva r = Nueva(1, "101", D, D.AddDays(2));
+            _ctrl.AgregarEstadia(r, new cEstadiaCompleja(Lugar("102"), D, D.AddDays(2), "", 350, 2, null, null, false));
+            _ctrl.AgregarEstadia(r, new cEstadia(Lugar("Cochera 1"), D, D.AddDays(2), "101", 65));
+            BaseDePrueba.ConDialogos(() => frm_reserva.AbrirFormulario(r));
+            Form f = Application.OpenForms.Cast<Form>().Single(x => x is frm_reserva);
+            // Solo la pregunta de "Esta seguro", sin error al quitar ni al volver a la ventana.
+            Assert.Single(Quitar(f, "dgrid_estadias", 1));
+            Assert.Empty(BaseDePrueba.ConDialogos(() => f.GetType().GetMethod("frm_reserva_Activated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty })));
+            Assert.Equal("500", ((Label)Campo(f, "lbl_totalEstadias")).Text);
+            Assert.Equal(565m, decimal.Parse(((Label)Campo(f, "lbl_totalRestante")).Text));
+            f.Close();
+            // En el asistente, con los totales de sus grillas.
+            frm_paso1reserva p = new frm_paso1reserva();
+            BaseDePrueba.ConDialogos(p.Show);
+            MethodInfo grilla = typeof(frm_paso1reserva).GetMethod("ActualizarGrilla", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(List<cEstadia>) }, null);
+            p.Reserva.Estadias(new cEstadia(Lugar("Cochera 1"), D, D.AddDays(1), "", 65));
+            p.Reserva.Estadias(new cEstadia(Lugar("Cochera 1"), D.AddDays(1), D.AddDays(2), "", 70));
+            grilla.Invoke(p, new object[] { p.Reserva.Adicionales() });
+            Assert.Single(Quitar(p, "dgrid_adicionales", 1));
+            Assert.Equal("65", ((Label)Campo(p, "lbl_totalAdicionales")).Text);
+            p.Close();
+            principal.Close();
+        }
+
         [Fact]
         public void LaSeniaVencidaPasaLaReservaAVencidaYCadaReservaAbreUnaSolaVentana()
         {
