@@ -14,6 +14,10 @@ namespace CONTROLADORA
         public ctrlReservas() { }
 
         #region Carga
+        // Una sola instancia por reserva (y por estadía): la grilla y las ventanas abiertas muestran y
+        // guardan la misma, que cada carga pone al día en su lugar.
+        private static Dictionary<int, cReserva> _reservas = new Dictionary<int, cReserva>();
+
         // Arma las reservas de la consulta (alias r de reservas) con sus estadías, en dos consultas.
         private List<cReserva> Cargar(string where, params object[] v)
         {
@@ -25,15 +29,33 @@ namespace CONTROLADORA
             ctrlClientes ctrlCli = new ctrlClientes();
             Dictionary<int, cCliente> clientes = new Dictionary<int, cCliente>();
             Dictionary<int, cReserva> porNro = new Dictionary<int, cReserva>();
+            Dictionary<int, cEstadia> viejas = new Dictionary<int, cEstadia>();
             foreach (DataRow f in filas.Rows)
             {
                 int dni = Convert.ToInt32(f["dni_cliente"]);
                 if (!clientes.ContainsKey(dni)) clientes[dni] = ctrlCli.Buscar(dni);
                 int dniUsuario = f["dni_usuario"] is DBNull ? 0 : Convert.ToInt32(f["dni_usuario"]);
-                cReserva r = new cReserva((DateTime)f["desde"], (DateTime)f["hasta"], estados.Find(x => x.ID() == Convert.ToInt32(f["id_estado"])), (decimal)f["precio"],
-                    (string)f["observaciones"], (string)f["comentarios"], clientes[dni], usuarios.Find(x => x.DNI == dniUsuario),
-                    (DateTime)f["creada"], (DateTime)f["modificada"], Convert.ToBoolean(f["cerrada"]), Convert.ToBoolean(f["desayuno"]));
-                r.Nro = Convert.ToInt32(f["id"]);
+                int nro = Convert.ToInt32(f["id"]);
+                cReserva r;
+                if (!_reservas.TryGetValue(nro, out r)) _reservas[nro] = r = new cReserva { Nro = nro };
+                r.Desde = (DateTime)f["desde"];
+                r.Hasta = (DateTime)f["hasta"];
+                r.Estado = estados.Find(x => x.ID() == Convert.ToInt32(f["id_estado"]));
+                r.Precio = (decimal)f["precio"];
+                r.Observaciones = (string)f["observaciones"];
+                r.Comentarios = (string)f["comentarios"];
+                r.Cliente = clientes[dni];
+                r.Usuario = usuarios.Find(x => x.DNI == dniUsuario);
+                r.Creada = (DateTime)f["creada"];
+                r.Modificada = (DateTime)f["modificada"];
+                r.Cerrada(Convert.ToBoolean(f["cerrada"]));
+                r.Desayuno(Convert.ToBoolean(f["desayuno"]));
+                // Sus estadías se vuelven a leer; las que siguen en la base conservan su instancia.
+                foreach (cEstadia e in r.Estadias())
+                {
+                    viejas[e.ID()] = e;
+                    r.Eliminar(e);
+                }
                 porNro[r.Nro] = r;
                 lista.Add(r);
             }
@@ -52,6 +74,12 @@ namespace CONTROLADORA
                         paquetes.Find(x => !(f["id_paquete"] is DBNull) && x.ID() == Convert.ToInt32(f["id_paquete"])), Convert.ToBoolean(f["cuna"]));
                 else
                     e = new cEstadia(lugar, (DateTime)f["desde"], (DateTime)f["hasta"], (string)f["detalle"], (decimal)f["importe"]);
+                cEstadia vieja;
+                if (viejas.TryGetValue(Convert.ToInt32(f["id"]), out vieja) && vieja.GetType() == e.GetType())
+                {
+                    Copiar(vieja, e);
+                    e = vieja;
+                }
                 e.ID(Convert.ToInt32(f["id"]));
                 porNro[Convert.ToInt32(f["id_reserva"])].Estadias(e);
             }
@@ -228,7 +256,7 @@ namespace CONTROLADORA
             object[] v = { r.Desde.Date, r.Hasta.Date, r.Estado.ID(), r.Precio, r.Observaciones, r.Comentarios, r.Cliente.DNI, r.Usuario == null ? (object)null : r.Usuario.DNI,
                 r.Creada, r.Modificada, r.Cerrada(), r.Desayuno(), r.Nro };
             if (r.Nro == 0)
-                r.Nro = Datos.Insertar("INSERT INTO reservas (desde, hasta, id_estado, precio, observaciones, comentarios, dni_cliente, dni_usuario, creada, modificada, cerrada, desayuno) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)", v);
+                _reservas[r.Nro = Datos.Insertar("INSERT INTO reservas (desde, hasta, id_estado, precio, observaciones, comentarios, dni_cliente, dni_usuario, creada, modificada, cerrada, desayuno) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)", v)] = r;
             else
                 Datos.Ejecutar("UPDATE reservas SET desde = @p0, hasta = @p1, id_estado = @p2, precio = @p3, observaciones = @p4, comentarios = @p5, dni_cliente = @p6, dni_usuario = @p7, modificada = @p9, cerrada = @p10, desayuno = @p11 WHERE id = @p12", v);
             return r;
@@ -273,6 +301,15 @@ namespace CONTROLADORA
         {
             cReserva r = actual.Reserva();
             VerificarLugar(r, nueva, actual);
+            Copiar(actual, nueva);
+            GuardarEstadia(r, actual);
+            Guardar(r);
+            return actual;
+        }
+
+        // Pasa a actual los datos de nueva.
+        private static void Copiar(cEstadia actual, cEstadia nueva)
+        {
             actual.Lugar = nueva.Lugar;
             actual.Desde = nueva.Desde;
             actual.Hasta = nueva.Hasta;
@@ -286,9 +323,6 @@ namespace CONTROLADORA
                 a.Paquete = n.Paquete;
                 a.Cuna(n.Cuna());
             }
-            GuardarEstadia(r, actual);
-            Guardar(r);
-            return actual;
         }
 
         public cEstadia Eliminar(cEstadia e)

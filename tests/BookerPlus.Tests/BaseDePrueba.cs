@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using CONTROLADORA;
@@ -69,6 +70,20 @@ namespace BookerPlus.Tests
             try { accion(); Application.DoEvents(); }
             finally { t.Stop(); t.Dispose(); }
             return textos;
+        }
+
+        /// <summary>
+        /// Eliminar, del menú de la grilla de estadías o adicionales de frm_reserva o frm_paso1reserva,
+        /// sobre esa fila y respondiendo "Si"; devuelve los avisos.
+        /// </summary>
+        public static List<string> Quitar(Form f, string grilla, int fila)
+        {
+            BindingFlags privado = BindingFlags.NonPublic | BindingFlags.Instance;
+            DataGridView g = (DataGridView)f.GetType().GetField(grilla, privado).GetValue(f);
+            g.CurrentCell = g.Rows[fila].Cells[0];
+            f.ActiveControl = g;
+            ((ContextMenuStrip)f.GetType().GetField("cms_opciones", privado).GetValue(f)).Show(g, System.Drawing.Point.Empty);
+            return ConDialogos(() => f.GetType().GetMethod("cmsEliminar_Click", privado).Invoke(f, new[] { f.GetType().GetField("cmsEliminar", privado).GetValue(f), EventArgs.Empty }), true);
         }
 
         private static string Texto(Control c)

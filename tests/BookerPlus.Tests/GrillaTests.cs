@@ -87,9 +87,13 @@ namespace BookerPlus.Tests
         // Click derecho sobre el panel de la ocupación: abre su menú (cms_opciones_Opening) con él como SourceControl.
         private ContextMenuStrip Menu(string texto)
         {
-            ContextMenuStrip menu = Campo<ContextMenuStrip>("cms_opcionesOcupacion");
-            typeof(ContextMenuStrip).GetFields(Privado).First(f => f.FieldType == typeof(Control)).SetValue(menu, Panel(texto));
-            Assert.Empty(BaseDePrueba.ConDialogos(() => menu.Show(Panel(texto), Point.Empty)));
+            return Menu(Campo<ContextMenuStrip>("cms_opcionesOcupacion"), Panel(texto));
+        }
+
+        private static ContextMenuStrip Menu(ContextMenuStrip menu, Control sobre)
+        {
+            typeof(ContextMenuStrip).GetFields(Privado).First(f => f.FieldType == typeof(Control)).SetValue(menu, sobre);
+            Assert.Empty(BaseDePrueba.ConDialogos(() => menu.Show(sobre, Point.Empty)));
             return menu;
         }
 
@@ -259,6 +263,49 @@ namespace BookerPlus.Tests
             Assert.Null(Fila("103"));
             Llamar("Frm_index_KeyDown", null);
             Assert.Equal(Fila("103").Top + 3, Panel("Vidrios").Top);
+            _frm.Close();
+        }
+
+        // La barra de la reserva nro en ese lugar, o null.
+        private PanelOcupacion Barra(int nro, string lugar)
+        {
+            return Paneles().Find(p => p.Ocupacion is cEstadia && ((cEstadia)p.Ocupacion).Reserva().Nro == nro && p.Ocupacion.Lugar.Nombre == lugar);
+        }
+
+        [Fact]
+        public void LaGrillaYLaVentanaDeUnaReservaGuardanLosCambiosDeLaOtra()
+        {
+            Preparar(false);
+            Datos.Ejecutar("INSERT INTO usuarios (dni, nombre, id_localidad, id_permiso, password, id_interfaz) VALUES (1, 'Admin', 1, 1, '1234', 1);"
+                + "INSERT INTO clientes (dni, nombre) VALUES (1, 'Ana'), (2, 'Beto');"
+                + "INSERT INTO reservas (desde, hasta, id_estado, precio, dni_cliente, dni_usuario, creada, modificada) VALUES (@p0, @p1, 2, 800, 1, 1, NOW(), NOW()), (@p1, @p2, 2, 300, 2, 1, NOW(), NOW());"
+                + "INSERT INTO estadias (id_reserva, id_lugar, desde, hasta, importe, compleja) VALUES (1, 1, @p0, @p1, 450, 1), (1, 2, @p0, @p1, 350, 1), (2, 1, @p1, @p2, 300, 1)",
+                DateTime.Today.AddDays(1), DateTime.Today.AddDays(3), DateTime.Today.AddDays(5));
+            cConfiguracion.UsuarioLogueado = new ctrlUsuarios().DevolverLista()[0];
+            List<cEstado> estados = new ctrlEstados().DevolverLista();
+            Abrir();
+            // La 102 se quita en la ventana abierta desde la barra de la 101, y luego se cambia el estado en la grilla.
+            BaseDePrueba.ConDialogos(() => _frm.label_ocupacion_DoubleClick(Barra(1, "101").Controls[0], EventArgs.Empty));
+            Form f = Application.OpenForms.OfType<frm_reserva>().Single();
+            BaseDePrueba.Quitar(f, "dgrid_estadias", 1);
+            f.Close();
+            Llamar("cmsCambiarEstado_Click", Item(estados[0], Barra(1, "101")));
+            Assert.Equal(450m, Datos.Valor("SELECT precio FROM reservas WHERE id = 1"));
+            Assert.Null(Barra(1, "102"));
+            // La 2 se cancela en la grilla con su ventana abierta, que la muestra y le agrega un comentario.
+            BaseDePrueba.ConDialogos(() => _frm.label_ocupacion_DoubleClick(Barra(2, "101").Controls[0], EventArgs.Empty));
+            f = Application.OpenForms.OfType<frm_reserva>().Single();
+            Llamar("cmsCambiarEstado_Click", Item(estados[3], Barra(2, "101")), true);
+            BaseDePrueba.ConDialogos(() => typeof(frm_reserva).GetMethod("frm_reserva_Activated", Privado).Invoke(f, new object[] { null, EventArgs.Empty }));
+            Assert.Equal("Cancelada", f.Controls.Find("lbl_estado", true)[0].Text);
+            Menu((ContextMenuStrip)typeof(frm_reserva).GetField("cms_modReserva", Privado).GetValue(f), f.Controls.Find("lbl_comentario", true)[0]);
+            EnVentana<frm_modTexto>(() => typeof(frm_reserva).GetMethod("tsm_modReserva_Click", Privado).Invoke(f, new object[] { null, EventArgs.Empty }), m =>
+            {
+                ((TextBox)typeof(frm_modTexto).GetField("txt_texto", Privado).GetValue(m)).Text = "Llega en auto";
+                ((Button)typeof(frm_modTexto).GetField("btn_guardar", Privado).GetValue(m)).PerformClick();
+            });
+            Assert.Equal("4 Llega en auto", Datos.Valor("SELECT CONCAT(id_estado, ' ', comentarios) FROM reservas WHERE id = 2"));
+            f.Close();
             _frm.Close();
         }
 

@@ -187,16 +187,6 @@ namespace BookerPlus.Tests
             Assert.Empty(cli.DevolverLista());
         }
 
-        // Eliminar (menú de la grilla) sobre esa fila, respondiendo "Si"; devuelve los avisos.
-        private static List<string> Quitar(Form f, string grilla, int fila)
-        {
-            DataGridView g = (DataGridView)Campo(f, grilla);
-            g.CurrentCell = g.Rows[fila].Cells[0];
-            f.ActiveControl = g;
-            ((ContextMenuStrip)Campo(f, "cms_opciones")).Show(g, System.Drawing.Point.Empty);
-            return BaseDePrueba.ConDialogos(() => f.GetType().GetMethod("cmsEliminar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new[] { Campo(f, "cmsEliminar"), EventArgs.Empty }), true);
-        }
-
         [Fact]
         public void QuitarUnaEstadiaOUnAdicionalNoDaErrorYLosTotalesLaSiguen()
         {
@@ -209,9 +199,9 @@ namespace BookerPlus.Tests
             BaseDePrueba.ConDialogos(() => frm_reserva.AbrirFormulario(r));
             Form f = Application.OpenForms.Cast<Form>().Single(x => x is frm_reserva);
             // Solo la pregunta de "Esta seguro", sin error al quitar ni al volver a la ventana.
-            Assert.Single(Quitar(f, "dgrid_estadias", 1));
+            Assert.Single(BaseDePrueba.Quitar(f, "dgrid_estadias", 1));
             Assert.Empty(BaseDePrueba.ConDialogos(() => f.GetType().GetMethod("frm_reserva_Activated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty })));
-            Assert.Equal("500", ((Label)Campo(f, "lbl_totalEstadias")).Text);
+            Assert.Equal(500m, decimal.Parse(((Label)Campo(f, "lbl_totalEstadias")).Text));
             Assert.Equal(565m, decimal.Parse(((Label)Campo(f, "lbl_totalRestante")).Text));
             f.Close();
             // En el asistente, con los totales de sus grillas.
@@ -221,7 +211,7 @@ namespace BookerPlus.Tests
             p.Reserva.Estadias(new cEstadia(Lugar("Cochera 1"), D, D.AddDays(1), "", 65));
             p.Reserva.Estadias(new cEstadia(Lugar("Cochera 1"), D.AddDays(1), D.AddDays(2), "", 70));
             grilla.Invoke(p, new object[] { p.Reserva.Adicionales() });
-            Assert.Single(Quitar(p, "dgrid_adicionales", 1));
+            Assert.Single(BaseDePrueba.Quitar(p, "dgrid_adicionales", 1));
             Assert.Equal("65", ((Label)Campo(p, "lbl_totalAdicionales")).Text);
             p.Close();
             principal.Close();
