@@ -590,6 +590,7 @@ namespace BookerPlus
                     ctrlPanelContenedorOcupaciones panelOcupaciones = ctrlPanelContenedorOcupaciones.Activa();
                     panelOcupaciones.CambiarOcupaciones();
                     ActualizarGrilla(Reserva.EstadiasComplejas());
+                    MostrarResultados();
                 }
             }
             catch (Exception ex)

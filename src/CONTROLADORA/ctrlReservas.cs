@@ -193,7 +193,7 @@ namespace CONTROLADORA
                 CargarPagos(r);
                 CargarVentas(r);
             }
-            return lista.FindAll(r => r.Pagos().Exists(p => p is cSenia && ((cSenia)p).Pendiente));
+            return lista.FindAll(r => !r.Estado.Cancelada && r.Pagos().Exists(p => p is cSenia && ((cSenia)p).Pendiente));
         }
 
         // Estadías en unidades de ese día, de reservas no canceladas.

@@ -222,12 +222,13 @@ namespace BookerPlus.Tests
             Assert.Equal(1, deudas.Rows.Count);
             Assert.Equal(1, Convert.ToInt32(deudas.Rows[0][0]));
             Assert.Equal(500m, deudas.Rows[0]["Debe"]);
-            // Lo que falta cobrar cuenta también las ventas: 2 x 50 a la reserva 1.
-            Datos.Ejecutar("INSERT INTO articulos (nombre, precio) VALUES ('Gaseosa', 50); INSERT INTO ventas (id_reserva, id_estadia, id_articulo, cantidad, precio, fecha) VALUES (1, 1, 1, 2, 50, NOW())");
+            // Lo que falta cobrar cuenta también las ventas: 2 x 50 a la reserva 1; la 3, cancelada, no cuenta aunque deba una seña.
+            Datos.Ejecutar("INSERT INTO articulos (nombre, precio) VALUES ('Gaseosa', 50); INSERT INTO ventas (id_reserva, id_estadia, id_articulo, cantidad, precio, fecha) VALUES (1, 1, 1, 2, 50, NOW());"
+                + "INSERT INTO operaciones (fecha, id_concepto, id_subconcepto, importe, id_forma_pago, ingreso, id_reserva, id_estadia, senia, pendiente) VALUES (NOW(), 1, 1, 50, 1, 1, 3, 3, 1, 1)");
             List<cReserva> restantes = null;
             List<string> avisos = Con<frm_seleccion>(principal, "tsm_reservasSenniasPendientes_Click", f => restantes = (List<cReserva>)Campo<DataGridView>(f, "dgrid_objetos").DataSource);
             Assert.StartsWith("Resto a cobrar: $600", avisos[0]);
-            Assert.Equal(1, restantes[0].Nro);
+            Assert.Equal(1, Assert.Single(restantes).Nro);
         }
 
         [Fact]

@@ -188,7 +188,7 @@ namespace BookerPlus.Tests
         }
 
         [Fact]
-        public void QuitarUnaEstadiaOUnAdicionalNoDaErrorYLosTotalesLaSiguen()
+        public void QuitarOAgregarUnaEstadiaOUnAdicionalNoDaErrorYLosTotalesLaSiguen()
         {
             Frm_index principal = new Frm_index();
             Preparar();
@@ -203,6 +203,15 @@ namespace BookerPlus.Tests
             Assert.Empty(BaseDePrueba.ConDialogos(() => f.GetType().GetMethod("frm_reserva_Activated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty })));
             Assert.Equal(500m, decimal.Parse(((Label)Campo(f, "lbl_totalEstadias")).Text));
             Assert.Equal(565m, decimal.Parse(((Label)Campo(f, "lbl_totalRestante")).Text));
+            // Nueva › Unidad: la 102 vuelve por 300 y los totales la cuentan sin esperar otra acción.
+            ConDialogo<frm_incluirEstadiaCompleja>(() => Click(f, "cmsUnidad_Click"), d =>
+            {
+                ((NumericUpDown)Campo(d, "nud_importe")).Value = 300;
+                Click(d, "btn_guardar_Click");
+                return true;
+            });
+            Assert.Equal(800m, decimal.Parse(((Label)Campo(f, "lbl_totalEstadias")).Text));
+            Assert.Equal(865m, decimal.Parse(((Label)Campo(f, "lbl_totalRestante")).Text));
             f.Close();
             // En el asistente, con los totales de sus grillas.
             frm_paso1reserva p = new frm_paso1reserva();
