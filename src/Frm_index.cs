@@ -2043,7 +2043,7 @@ namespace BookerPlus
                     {
                         if (Convert.ToInt32(_item.Tag) == 1) _item.Click += new EventHandler(tsm_retiroHotel_Click);
                         if (Convert.ToInt32(_item.Tag) == 2) _item.Click += new EventHandler(tsm_mucama_Click);
-                        _item.Tag = _control.DevolverLista()[0];
+                        _item.Tag = _control.ListaSoloUnidades()[0];
                     }
                 }
                 else

@@ -189,7 +189,7 @@ namespace BookerPlus
                     sub.Importe += Convert.ToDecimal(dr["Importe"]);
                 else
                 {
-                    sub.Importe += Convert.ToDecimal(dr["Importe"]);
+                    sub.Importe -= Convert.ToDecimal(dr["Importe"]);
                 }
                                
             }

@@ -473,10 +473,13 @@ namespace BookerPlus
             DataGridView grid = (DataGridView)sender;
             if (e.Button == MouseButtons.Right)
             {
-                // Modify and delete start hidden on every right-click and are shown again only for
-                // a click on a row.
-                cmsEliminar.Visible = false;
-                cmsModificar.Visible = false;
+                // Modify and delete are hidden off a row; over a row dgrid_estadias_CellMouseClick
+                // shows them, whichever handler runs first.
+                if (grid.HitTest(e.X, e.Y).RowIndex < 0)
+                {
+                    cmsEliminar.Visible = false;
+                    cmsModificar.Visible = false;
+                }
                 grid.Select();
                 cms_opciones.Show(Control.MousePosition);
             }
@@ -575,6 +578,12 @@ namespace BookerPlus
                 if (frm.RespuestaSi)
                 {
                     Reserva.Eliminar(_obj);
+                    // With automatic extras, those of the deleted stay go with it, as in the edit.
+                    if (cConfiguracion.IncluirAdicionales && _obj is cEstadiaCompleja)
+                    {
+                        _ProcReserva.SacarAdicionales((cEstadiaCompleja)_obj, Reserva);
+                        ActualizarGrilla(Reserva.Adicionales());
+                    }
                     if (_obj is cEstadiaCompleja)
                         ActualizarGrilla(Reserva.EstadiasComplejas());
                     else

@@ -381,8 +381,12 @@ namespace BookerPlus
             DataGridView dgrid = (DataGridView)sender;
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
-                this.cmsEliminar.Visible = false;
-                this.cmsModificar.Visible = false;
+                // Only off a row: over a row dgrid_estadias_CellMouseClick shows them, before or after this.
+                if (dgrid.HitTest(e.X, e.Y).RowIndex < 0)
+                {
+                    this.cmsEliminar.Visible = false;
+                    this.cmsModificar.Visible = false;
+                }
                 // Focusing the grid before showing the menu makes it the ActiveControl, which
                 // cms_opciones_Opening copies into the menu Tag.
                 dgrid.Select();

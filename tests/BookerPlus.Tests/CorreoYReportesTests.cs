@@ -274,6 +274,12 @@ namespace BookerPlus.Tests
             Assert.EndsWith("\n102|Ana Gómez|2", Reporte<DesayunoFrm>());
             Index("tsm_desayuno_Click", new ToolStripMenuItem { Tag = 1 });
             Assert.EndsWith("Total: 0", Reporte<DesayunoFrm>());
+            // Con un solo tipo de unidad, detrás de uno que no lo es, el aviso de retiro es el de ese tipo.
+            Datos.Ejecutar("UPDATE tipos_lugares SET unidad = 0 WHERE id = 1");
+            new ctrlConfiguracion(Path.Combine(Path.GetTempPath(), "coneccion_" + BaseDePrueba.Nombre + ".txt"));
+            ToolStripMenuItem aviso = Campo<ToolStripMenuItem>("tsm_avisoRetiro");
+            Index("avisoDeRetiroToolStripMenuItem_MouseEnter", aviso);
+            Assert.Equal("Departamentos", ((cTipoLugar)aviso.Tag).Descripcion);
         }
 
         [Fact]

@@ -192,12 +192,22 @@ namespace BookerPlus.Tests
         {
             Frm_index principal = new Frm_index();
             Preparar();
+            // Pedro es dueño del Depto A y de la cochera (su adicional automático).
+            Datos.Ejecutar("INSERT INTO propietarios (dni, nombre) VALUES (500, 'Pedro'); INSERT INTO lugares (nombre, id_tipo_lugar, dni_propietario) VALUES ('Depto A', 2, 500);"
+                + "UPDATE lugares SET dni_propietario = 500 WHERE nombre = 'Cochera 1'");
             BaseDePrueba.ConDialogos(principal.Show);
             cReserva r = Nueva(1, "101", D, D.AddDays(2));
             _ctrl.AgregarEstadia(r, new cEstadiaCompleja(Lugar("102"), D, D.AddDays(2), "", 350, 2, null, null, false));
             _ctrl.AgregarEstadia(r, new cEstadia(Lugar("Cochera 1"), D, D.AddDays(2), "101", 65));
             BaseDePrueba.ConDialogos(() => frm_reserva.AbrirFormulario(r));
             Form f = Application.OpenForms.Cast<Form>().Single(x => x is frm_reserva);
+            // Clic derecho sobre una fila: Modificar y Eliminar quedan en el menú aunque el clic llegue después que el de la celda.
+            DataGridView g = (DataGridView)Campo(f, "dgrid_estadias");
+            MouseEventArgs derecho = new MouseEventArgs(MouseButtons.Right, 1, g.GetCellDisplayRectangle(0, 0, false).X + 5, g.GetCellDisplayRectangle(0, 0, false).Y + 5, 0);
+            f.GetType().GetMethod("dgrid_estadias_CellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g, new DataGridViewCellMouseEventArgs(0, 0, 5, 5, derecho) });
+            f.GetType().GetMethod("dgrid_adicionales_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g, derecho });
+            Assert.True(((ToolStripMenuItem)Campo(f, "cmsModificar")).Available && ((ToolStripMenuItem)Campo(f, "cmsEliminar")).Available);
+            ((ContextMenuStrip)Campo(f, "cms_opciones")).Close();
             // Solo la pregunta de "Esta seguro", sin error al quitar ni al volver a la ventana.
             Assert.Single(BaseDePrueba.Quitar(f, "dgrid_estadias", 1));
             Assert.Empty(BaseDePrueba.ConDialogos(() => f.GetType().GetMethod("frm_reserva_Activated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty })));
@@ -222,6 +232,15 @@ namespace BookerPlus.Tests
             grilla.Invoke(p, new object[] { p.Reserva.Adicionales() });
             Assert.Single(BaseDePrueba.Quitar(p, "dgrid_adicionales", 1));
             Assert.Equal("65", ((Label)Campo(p, "lbl_totalAdicionales")).Text);
+            // Con adicionales automáticos, quitar la estadía del Depto A quita también la cochera que trajo.
+            cConfiguracion.IncluirAdicionales = true;
+            cEstadiaCompleja depto = new cEstadiaCompleja(Lugar("Depto A"), D.AddDays(3), D.AddDays(5), "", 800, 2, null, null, false);
+            p.Reserva.Estadias(depto);
+            Assert.StartsWith("Se incluyeron", new ctrlProcesosReserva().IncluirAdicionales(depto, p.Reserva));
+            typeof(frm_paso1reserva).GetMethod("ActualizarGrilla", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(List<cEstadiaCompleja>) }, null).Invoke(p, new object[] { p.Reserva.EstadiasComplejas() });
+            Assert.Single(BaseDePrueba.Quitar(p, "dgrid_estadias", 0));
+            Assert.Single(p.Reserva.Adicionales());
+            Assert.Single(((DataGridView)Campo(p, "dgrid_adicionales")).Rows);
             p.Close();
             principal.Close();
         }

@@ -162,8 +162,14 @@ namespace BookerPlus.Tests
             C<ComboBox>(frm, "cb_permisos").Text = "Recepción";
             Click(frm, "btn_guardar");
             Assert.Equal("Recepción", new ctrlUsuarios().DevolverLista("Beto")[0].Permiso.Nombre);
-            // Se modifica a Ana sin escribir contraseña: conserva la suya (no la del alta anterior).
+            // Volver a la ventana (Activated) no cambia el permiso que muestra Modificar.
             DataGridView g = C<DataGridView>(frm, "dgrid_objetos");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => ((cUsuario)r.DataBoundItem).DNI == 30222333).Cells[0];
+            Click(frm, "btn_modificar");
+            Llamar(frm, "frm_abmUsuarios_Activated");
+            Assert.Equal("Recepción", C<ComboBox>(frm, "cb_permisos").Text);
+            Click(frm, "btn_cancelar");
+            // Se modifica a Ana sin escribir contraseña: conserva la suya (no la del alta anterior).
             g.CurrentCell = g.Rows[0].Cells[0];
             Click(frm, "btn_modificar");
             Assert.Equal("20111222", C<TextBox>(frm, "txt_dni").Text);
