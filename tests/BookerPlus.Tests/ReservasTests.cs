@@ -203,7 +203,8 @@ namespace BookerPlus.Tests
             Form f = Application.OpenForms.Cast<Form>().Single(x => x is frm_reserva);
             // Clic derecho sobre una fila: Modificar y Eliminar quedan en el menú aunque el clic llegue después que el de la celda.
             DataGridView g = (DataGridView)Campo(f, "dgrid_estadias");
-            MouseEventArgs derecho = new MouseEventArgs(MouseButtons.Right, 1, g.GetCellDisplayRectangle(0, 0, false).X + 5, g.GetCellDisplayRectangle(0, 0, false).Y + 5, 0);
+            System.Drawing.Rectangle celda = g.GetCellDisplayRectangle(0, 0, false);
+            MouseEventArgs derecho = new MouseEventArgs(MouseButtons.Right, 1, celda.X + 5, celda.Y + 5, 0);
             f.GetType().GetMethod("dgrid_estadias_CellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g, new DataGridViewCellMouseEventArgs(0, 0, 5, 5, derecho) });
             f.GetType().GetMethod("dgrid_adicionales_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g, derecho });
             Assert.True(((ToolStripMenuItem)Campo(f, "cmsModificar")).Available && ((ToolStripMenuItem)Campo(f, "cmsEliminar")).Available);
